@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using System.Timers;
-using QLVBDHChat.ServicesUserGroup;
 using QLVBDHChat.ServicesChat;
 using AVideoGeneral;
 using QLVBDHVoiceAndVideoSystem;

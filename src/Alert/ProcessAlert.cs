@@ -1,0 +1,37 @@
+using System.Data;
+using System.IO;
+
+namespace QLVBDHChat.Alert
+{
+    public class ProcessAlert
+    {
+        /// <summary>
+        /// Ghi thêm một dòng vào file log
+        /// </summary>
+        public void WriteLog(string path, string text)
+        {
+            using (StreamWriter write = new StreamWriter(path, true))
+            {
+                write.WriteLine(text);
+                write.Flush();
+            }
+        }
+
+        /// <summary>
+        /// Lưu bảng dữ liệu ra file XML; không có bảng thì không có gì để lưu
+        /// </summary>
+        public void SaveXmlTo(DataTable dt, string path)
+        {
+            if (dt == null)
+            {
+                return;
+            }
+            // WriteXml cần tên bảng, các bảng tạo bằng new DataTable() chưa có tên
+            if (string.IsNullOrEmpty(dt.TableName))
+            {
+                dt.TableName = Path.GetFileNameWithoutExtension(path);
+            }
+            dt.WriteXml(path, XmlWriteMode.WriteSchema);
+        }
+    }
+}
