@@ -26,12 +26,7 @@ namespace QLVBDHChat.Alert
             {
                 return;
             }
-            // WriteXml cần tên bảng, các bảng tạo bằng new DataTable() chưa có tên
-            if (string.IsNullOrEmpty(dt.TableName))
-            {
-                dt.TableName = Path.GetFileNameWithoutExtension(path);
-            }
-            dt.WriteXml(path, XmlWriteMode.WriteSchema);
+            dt.WriteXml(path);
         }
     }
 }
