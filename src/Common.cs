@@ -33,18 +33,15 @@ namespace QLVBDHChat
         private static Dictionary<string, Dictionary<string, string>> AllDepartment = new Dictionary<string, Dictionary<string, string>>();
         private static TreeView DeptUserTree;
 
-        static Common()
-        {
-            MainService.ReceiveUserOnlineCompleted += MainService_ReceiveUserOnlineCompleted;
-        }
-
         /// <summary>
         /// Points the shared service at the address in the settings, which the configuration
-        /// window or a host may have changed since the last load.
+        /// window or a host may have changed since the last load, and listens for the online list.
         /// </summary>
         public static void InitService()
         {
             MainService.Url = Settings.Default.QLVBDHChat_ServicesChat_ChatService;
+            MainService.ReceiveUserOnlineCompleted -= MainService_ReceiveUserOnlineCompleted;
+            MainService.ReceiveUserOnlineCompleted += MainService_ReceiveUserOnlineCompleted;
         }
 
         #region Người dùng, phòng ban

@@ -1,0 +1,219 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ChatServer;
+using QLVBDHChat;
+using QLVBDHChat.Properties;
+using QLVBDHChat.ServicesChat;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QLVBDHChat.Tests
+{
+    /// <summary>
+    /// Each test gets a fresh chat service stand-in on a free loopback port, the client's settings
+    /// pointed at it, and the program's shared state as at start. Modal dialogs are answered by
+    /// the handlers in Dialogs, run from a timer while the dialog's loop runs.
+    /// </summary>
+    public abstract class AppTest : IDisposable
+    {
+        public const string Password = "123456";
+        protected readonly ChatServerHost Server;
+        protected readonly string Web;
+        protected readonly List<string> Messages = new List<string>();
+        protected readonly List<Func<Form, bool>> Dialogs = new List<Func<Form, bool>>();
+        private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
+
+        static AppTest()
+        {
+            // The program reads its files as BaseDirectory + "name", as beside its exe, where the
+            // folder ends with a separator; the test host's does not.
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+        }
+
+        protected AppTest()
+        {
+            // Async completions of the service come back on this thread's message loop, as in the
+            // program, not on the test runner's context.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Server = new ChatServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            Server.Start(0);
+            Web = "http://127.0.0.1:" + Server.Port;
+            Settings.Default.QLVBDHChat_ServicesChat_ChatService = Server.SoapUrl;
+            Settings.Default.lindWeb = Web;
+            Common.MainService = new ChatService();
+            Common.SID = "";
+            Common.AllUser.Clear();
+            Common.AllRoom.Clear();
+            Untity.hoSo = null;
+            Untity.NhacNhos = null;
+            Untity.currentNhacNho = null;
+            Untity.Soonze = null;
+            SetStatic(typeof(Untity), "Instance", null);
+            watcher.Tick += (s, e) => Answer();
+            watcher.Start();
+        }
+
+        public void Dispose()
+        {
+            watcher.Stop();
+            foreach (Form form in new ArrayList(Application.OpenForms))
+            {
+                if (form is frmMain)
+                {
+                    ((frmMain)form).IsClickMenuExit = true;
+                }
+                form.Close();
+                form.Dispose();
+            }
+            Server.Stop();
+        }
+
+        /// <summary>
+        /// Message boxes are recorded and answered with their first button unless a handler in
+        /// Dialogs takes the form first.
+        /// </summary>
+        private void Answer()
+        {
+            foreach (Form form in new ArrayList(Application.OpenForms))
+            {
+                if (!form.Visible || Dialogs.Exists(handler => handler(form)))
+                {
+                    continue;
+                }
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)Get(form, "msgbox_text"));
+                    Click(form, form.Controls.Count > 0 ? form.Controls[0].Text : "OK");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clicks after the watcher's tick has returned, so a dialog that the click opens can be
+        /// answered by the next tick.
+        /// </summary>
+        protected static void Click(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is Button && control.Text == text)
+                {
+                    control.BeginInvoke(new Action(((Button)control).PerformClick));
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Answers Mono's open/save file dialog with the given path.
+        /// </summary>
+        protected void ChooseFile(string path)
+        {
+            Dialogs.Add(form =>
+            {
+                if (form.GetType().Name != "DialogForm")
+                {
+                    return false;
+                }
+                foreach (Control control in form.Controls)
+                {
+                    if (control is ComboBox && control.GetType() == typeof(ComboBox) && control.Location.Y > form.ClientSize.Height - 80 && control.Location.Y < form.ClientSize.Height - 50)
+                    {
+                        control.Text = path;
+                    }
+                }
+                Click(form, "Open");
+                Click(form, "Save");
+                return true;
+            });
+        }
+
+        protected static bool Pump(Func<bool> done, int milliseconds = 8000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// The hosted start (J19): the program logged in with no login dialog.
+        /// </summary>
+        protected frmMain StartHosted(string username = "an")
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            menu.Items.Add(new ToolStripMenuItem("Trò chuyện") { Name = "tròChuyệnToolStripMenuItem" });
+            frmMain main = new frmMain(username, Password, Server.SoapUrl, "127.0.0.1", menu, new NotifyIcon());
+            main.Show();
+            Assert.True(Pump(() => Common.AllUser.ContainsKey(username) && ((Label)Get(main, "labelFullName")).Text == Common.AllUser[username].FULLNAME));
+            return main;
+        }
+
+        /// <summary>
+        /// A second user of the service, talking to it directly.
+        /// </summary>
+        protected Peer LogIn(string username)
+        {
+            Peer peer = new Peer { Service = new ChatService { Url = Server.SoapUrl } };
+            peer.SID = peer.Service.Login(username, Common.Md5(Password));
+            Assert.NotEqual("", peer.SID);
+            return peer;
+        }
+
+        public class Peer
+        {
+            public ChatService Service;
+            public string SID;
+
+            public Dictionary<string, Dictionary<string, string>> Rows(string result)
+            {
+                return Common.DeserializeData(Common.Base64Decode(result));
+            }
+
+            public List<string> Messages()
+            {
+                List<string> texts = new List<string>();
+                foreach (Dictionary<string, string> row in Rows(Service.ReceiveMessage(SID)).Values)
+                {
+                    texts.Add(row["ID_R"] + ":" + row["USER"] + ":" + row["MESSAGE"]);
+                }
+                return texts;
+            }
+
+            public void Send(string ID_R, string text)
+            {
+                Service.SendMessage(SID, ID_R + "~" + Common.Base64Encode(text));
+            }
+        }
+
+        protected static object Get(object target, string field)
+        {
+            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        protected static void SetStatic(Type type, string field, object value)
+        {
+            type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).SetValue(null, value);
+        }
+
+        protected static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        protected static string Html(frmRoom room)
+        {
+            return ((WebBrowser)Get(room, "webBrowserLogMessage")).Document.GetElementById("mainmessage").InnerHtml;
+        }
+    }
+}
