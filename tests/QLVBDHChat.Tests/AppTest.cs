@@ -56,6 +56,14 @@ namespace QLVBDHChat.Tests
             Untity.currentNhacNho = null;
             Untity.Soonze = null;
             SetStatic(typeof(Untity), "Instance", null);
+            // The folders the build makes beside the exe, emptied of earlier tests' logs.
+            string log = AppDomain.CurrentDomain.BaseDirectory + "Log";
+            if (Directory.Exists(log))
+            {
+                Directory.Delete(log, true);
+            }
+            Directory.CreateDirectory(log);
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "image");
             watcher.Tick += (s, e) => Answer();
             watcher.Start();
         }
@@ -211,9 +219,36 @@ namespace QLVBDHChat.Tests
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
-        protected static string Html(frmRoom room)
+        protected static string Html(frmRoom room, string id = "mainmessage")
         {
-            return ((WebBrowser)Get(room, "webBrowserLogMessage")).Document.GetElementById("mainmessage").InnerHtml;
+            return ((WebBrowser)Get(room, "webBrowserLogMessage")).Document.GetElementById(id).InnerHtml;
+        }
+
+        /// <summary>
+        /// Opens the one-to-one room by double-clicking the user in the contact tree.
+        /// </summary>
+        protected static frmRoom OpenRoom(frmMain main, string username)
+        {
+            TreeView tree = (TreeView)Get(main, "treeViewDeptUser");
+            tree.SelectedNode = tree.Nodes.Find("USER_" + username, true)[0];
+            Call(main, "treeViewDeptUser_MouseDoubleClick", null, null);
+            foreach (frmRoom room in Common.AllRoom.Values)
+            {
+                if (room.AllUser.ContainsKey(username) && room.AllUser.Count == 2)
+                {
+                    return room;
+                }
+            }
+            throw new InvalidOperationException("no room with " + username);
+        }
+
+        /// <summary>
+        /// One tick of the main window's 5-second message timer.
+        /// </summary>
+        protected static void Tick(frmMain main)
+        {
+            Call(main, "timerMessage_Tick", null, null);
+            Application.DoEvents();
         }
     }
 }

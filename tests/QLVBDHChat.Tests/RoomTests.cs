@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace QLVBDHChat.Tests
+{
+    public class RoomTests : AppTest
+    {
+        private static void Send(frmRoom room, string text)
+        {
+            ((TextBox)Get(room, "textBoxMessage")).Text = text;
+            Call(room, "buttonSend_Click", null, null);
+        }
+
+        [Fact]
+        public void J5_OneToOneChat_SendReceiveTypingAndClosedRoomPopsUp()
+        {
+            frmMain main = StartHosted();
+            Peer binh = LogIn("binh");
+            frmRoom room = OpenRoom(main, "binh");
+
+            Send(room, "Chào <b>Bình</b>");
+
+            Assert.True(room.Visible);
+            Assert.Contains("Chào &lt;b&gt;Bình&lt;/b&gt;", Html(room));
+            Assert.Contains(room.ID_R + ":an:Chào <b>Bình</b>", binh.Messages());
+
+            binh.Send(room.ID_R, "/type");
+            Tick(main);
+            Assert.Contains("Trần Thị Bình đang soạn tin", Html(room, "typing"));
+
+            room.Close();
+            binh.Send(room.ID_R, "/untype");
+            binh.Send(room.ID_R, "Xin chào An");
+            Tick(main);
+
+            Assert.True(room.Visible);
+            Assert.Equal("", Html(room, "typing"));
+            Assert.Contains("Xin chào An", Html(room));
+        }
+
+        [Fact]
+        public void J5_MessageToRoomNotOpenOpensItWithItsMembers()
+        {
+            frmMain main = StartHosted();
+            Peer binh = LogIn("binh");
+
+            binh.Send("2", "Họp lúc 9 giờ");
+            Tick(main);
+
+            frmRoom room = Common.AllRoom["2"];
+            Assert.True(room.Visible);
+            Assert.Equal("Văn phòng", room.Text);
+            Assert.Equal(new[] { "an", "binh" }, room.AllUser.Keys.OrderBy(k => k).ToArray());
+            Assert.Contains("Họp lúc 9 giờ", Html(room));
+        }
+
+        [Fact]
+        public void J6_GroupChatReachesEveryMember()
+        {
+            frmMain main = StartHosted();
+            Peer binh = LogIn("binh");
+            Peer dung = LogIn("dung");
+            ((TabControl)Get(main, "tabControlMain")).SelectedIndex = 1;
+            ListView groups = (ListView)Get(main, "listViewGroup");
+            Application.DoEvents();
+            groups.Items["1"].Selected = true;
+
+            Call(main, "listViewGroup_DoubleClick", null, null);
+            frmRoom room = Common.AllRoom["1"];
+            Send(room, "Chào cả nhà");
+
+            Assert.Equal("Toàn cơ quan", room.Text);
+            Assert.Equal(4, room.AllUser.Count);
+            Assert.Contains("1:an:Chào cả nhà", binh.Messages());
+            Assert.Contains("1:an:Chào cả nhà", dung.Messages());
+
+            dung.Send("1", "Đã nhận");
+            Tick(main);
+            Assert.Contains("Đã nhận", Html(room));
+            Assert.Contains("Phạm Quốc Dũng", Html(room));
+        }
+
+        [Fact]
+        public void J7_RenameRemoveAndAddMembersAreAnnounced()
+        {
+            frmMain main = StartHosted();
+            Peer binh = LogIn("binh");
+            Peer chi = LogIn("chi");
+            frmRoom room = OpenRoom(main, "binh");
+
+            ((TextBox)Get(room, "textBoxRoomName")).Text = "Dự án A";
+            Call(room, "textBoxRoomName_Leave", null, null);
+
+            Assert.Contains("Bạn đã đổi tên phòng chat thành: Dự án A", Html(room));
+            Assert.Contains(room.ID_R + ":an:/changename Dự án A", binh.Messages());
+            Assert.Equal("Dự án A", binh.Rows(binh.Service.GetRoom(binh.SID, room.ID_R)).Values.First()["NAME"]);
+
+            frmAddUser add = new frmAddUser { myfrmroom = room, ID_R = room.ID_R };
+            add.Show(room);
+            FlowLayoutPanel users = (FlowLayoutPanel)Get(add, "flowLayoutPanelUser");
+            Assert.Equal(new[] { "chi", "dung" }, users.Controls.Cast<Control>().Select(c => c.Name).OrderBy(n => n).ToArray());
+            Call(add, "ctlUser_Click", users.Controls["chi"], EventArgs.Empty);
+            Call(add, "buttonAdd_Click", null, null);
+
+            Assert.True(room.AllUser.ContainsKey("chi"));
+            Assert.Contains("Lê Minh Chi đã được thêm vào phòng.", Html(room));
+            Assert.Contains(room.ID_R + ":an:Lê Minh Chi đã được thêm vào phòng.", chi.Messages());
+
+            room.treeViewDeptUser.SelectedNode = room.treeViewDeptUser.Nodes["USER_binh"];
+            Call(room, "rờiPhòngToolStripMenuItem_Click", null, null);
+
+            Assert.False(room.AllUser.ContainsKey("binh"));
+            Assert.Contains("Trần Thị Bình đã rời phòng.", Html(room));
+            Assert.DoesNotContain(chi.Rows(chi.Service.GetRoom(chi.SID, room.ID_R)).Values, row => row["USER"] == "binh");
+            Assert.Contains(room.ID_R + ":an:/removeuser binh", chi.Messages());
+        }
+
+        [Fact]
+        public void J8_EmoticonPickedFromPickerShowsAsPicture_LongestCodeFirst()
+        {
+            frmMain main = StartHosted();
+            frmRoom room = OpenRoom(main, "binh");
+
+            Call(room, "buttonEmoticon_Click", null, null);
+            FlowLayoutPanel picker = (FlowLayoutPanel)Get(room, "flowLayoutPanelEmoticon");
+            Assert.Equal(Emoticon.OldArrEmoticon.Length, picker.Controls.Count);
+            Call(room, "pb_MouseClick", picker.Controls[0], null);
+            Send(room, ((TextBox)Get(room, "textBoxMessage")).Text + " :)) >:)");
+
+            Assert.False(picker.Visible);
+            string html = Html(room);
+            Assert.Contains("emoticon/1.gif", html);
+            Assert.Contains("emoticon/21.gif", html);
+            Assert.Contains("emoticon/19.gif", html);
+            Assert.DoesNotContain(":)", html);
+        }
+
+        [Fact]
+        public void J9_HistoryLinksShowEarlierDaysFromLog()
+        {
+            frmMain main = StartHosted();
+            frmRoom room = OpenRoom(main, "binh");
+            Send(room, "Tin hôm nay");
+            string yesterday = DateTime.Now.AddDays(-1).ToString("yyyy_MM_dd");
+            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "Log/" + room.ID_R + "_" + yesterday + ".log",
+                "\n" + Common.Base64Encode("binh") + "~" + Common.Base64Encode("Tin hôm qua") + "~" + Common.Base64Encode("16:30"));
+            HtmlDocument doc = ((WebBrowser)Get(room, "webBrowserLogMessage")).Document;
+
+            doc.GetElementById("last0day").InvokeMember("click");
+            Assert.Contains("Tin hôm nay", Html(room));
+            Assert.DoesNotContain("Tin hôm qua", Html(room));
+
+            doc.GetElementById("last1day").InvokeMember("click");
+            string html = Html(room);
+            Assert.True(html.IndexOf("Lịch sử từ ngày " + yesterday.Replace('_', '/')) < html.IndexOf("Tin hôm qua"));
+            Assert.True(html.IndexOf("Tin hôm qua") < html.IndexOf("Tin hôm nay"));
+        }
+    }
+}
