@@ -376,7 +376,7 @@ namespace QLVBDHChat
                                 if (Common.AllUser[name[1]].IdleTime > 120)
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Ra ngoài (" + int.Parse((Common.AllUser[name[1]].IdleTime / 60).ToString()) + " phút)";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "\\image\\away.png"), r.X + 53 + lv, r.Y, 16, 16);
+                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), r.X + 53 + lv, r.Y, 16, 16);
                                     // Each status icon shifts the text 18 px right: a 16 px icon
                                     // plus a gap.
                                     lv += 18;
@@ -384,13 +384,13 @@ namespace QLVBDHChat
                                 else if (Common.AllUser[name[1]].VISIBLE == "2")
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Bận";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "\\image\\busy.gif"), r.X + 53 + lv, r.Y, 16, 16);
+                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif"), r.X + 53 + lv, r.Y, 16, 16);
                                     lv += 18;
                                 }
                                 else if (Common.AllUser[name[1]].VISIBLE == "3")
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Ra ngoài";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "\\image\\away.png"), r.X + 53 + lv, r.Y, 16, 16);
+                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), r.X + 53 + lv, r.Y, 16, 16);
                                     lv += 18;
                                 }
 

@@ -400,13 +400,13 @@ namespace QLVBDHChat
                         if (Common.AllUser[split[1]].VISIBLE == "2")
                         {
                             tt[0] = tt[0].Trim() + " - Bận";
-                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\image\\busy.gif"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
+                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
                         if (Common.AllUser[split[1]].VISIBLE == "3")
                         {
                             tt[0] = tt[0].Trim() + " - Ra ngoài";
-                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\image\\away.png"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
+                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
                         if (tt.Length == 2)

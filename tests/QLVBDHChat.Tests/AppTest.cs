@@ -18,7 +18,7 @@ namespace QLVBDHChat.Tests
     /// <summary>
     /// Each test gets a fresh chat service stand-in on a free loopback port, the client's settings
     /// pointed at it, and the program's shared state as at start. Modal dialogs are answered by
-    /// the handlers in Dialogs, run from a timer while the dialog's loop runs.
+    /// the handlers in Dialogs, run every 100 ms from the message loop the dialog runs.
     /// </summary>
     public abstract class AppTest : IDisposable
     {
@@ -27,7 +27,9 @@ namespace QLVBDHChat.Tests
         protected readonly string Web;
         protected readonly List<string> Messages = new List<string>();
         protected readonly List<Func<Form, bool>> Dialogs = new List<Func<Form, bool>>();
-        private readonly System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly List<Exception> errors = new List<Exception>();
+        private readonly Control marshal = new Control();
+        private System.Threading.Timer watcher;
 
         static AppTest()
         {
@@ -64,13 +66,15 @@ namespace QLVBDHChat.Tests
             }
             Directory.CreateDirectory(log);
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "image");
-            watcher.Tick += (s, e) => Answer();
-            watcher.Start();
+            Application.ThreadException += OnThreadException;
+            // The answers run on this thread's message loop, whichever modal loop is running.
+            IntPtr handle = marshal.Handle;
+            watcher = new System.Threading.Timer(state => marshal.BeginInvoke(new Action(Answer)), null, 100, 100);
         }
 
         public void Dispose()
         {
-            watcher.Stop();
+            watcher.Dispose();
             foreach (Form form in new ArrayList(Application.OpenForms))
             {
                 if (form is frmMain)
@@ -81,6 +85,14 @@ namespace QLVBDHChat.Tests
                 form.Dispose();
             }
             Server.Stop();
+            Application.ThreadException -= OnThreadException;
+            // Nothing the program ran from its message loop may have thrown.
+            Assert.Empty(errors);
+        }
+
+        private void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            errors.Add(e.Exception);
         }
 
         /// <summary>
@@ -120,27 +132,37 @@ namespace QLVBDHChat.Tests
         }
 
         /// <summary>
-        /// Answers Mono's open/save file dialog with the given path.
+        /// Answers Mono's open/save file dialog with the given path, once the dialog has listed
+        /// its folder (closing it while it still makes thumbnails hangs Mono).
         /// </summary>
         protected void ChooseFile(string path)
         {
+            DateTime seen = DateTime.MaxValue;
             Dialogs.Add(form =>
             {
                 if (form.GetType().Name != "DialogForm")
                 {
                     return false;
                 }
-                foreach (Control control in form.Controls)
+                seen = seen == DateTime.MaxValue ? DateTime.Now : seen;
+                if (DateTime.Now > seen.AddSeconds(1))
                 {
-                    if (control is ComboBox && control.GetType() == typeof(ComboBox) && control.Location.Y > form.ClientSize.Height - 80 && control.Location.Y < form.ClientSize.Height - 50)
-                    {
-                        control.Text = path;
-                    }
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Get(form, "owner"))).Text = path;
+                    Click(form, "Open");
+                    Click(form, "Save");
                 }
-                Click(form, "Open");
-                Click(form, "Save");
                 return true;
             });
+        }
+
+        /// <summary>
+        /// A new empty folder for a test's files.
+        /// </summary>
+        protected static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
         }
 
         protected static bool Pump(Func<bool> done, int milliseconds = 8000)
