@@ -133,7 +133,12 @@ namespace ChatServer
             string[] args;
             try
             {
-                ReadCall(context.Request.InputStream, out operation, out args);
+                // The whole body is read first: a request left partly unread on a kept-alive
+                // connection would be parsed again as the next request.
+                MemoryStream body = new MemoryStream();
+                context.Request.InputStream.CopyTo(body);
+                body.Position = 0;
+                ReadCall(body, out operation, out args);
             }
             catch (Exception e)
             {

@@ -25,6 +25,8 @@ namespace QLVBDHChat.Tests
         public const string Password = "123456";
         protected readonly ChatServerHost Server;
         protected readonly string Web;
+        // Where the opener stand-in records what the program asked to open.
+        protected readonly string Opened = Path.Combine(NewFolder(), "opened.txt");
         protected readonly List<string> Messages = new List<string>();
         protected readonly List<Func<Form, bool>> Dialogs = new List<Func<Form, bool>>();
         private readonly List<Exception> errors = new List<Exception>();
@@ -46,6 +48,7 @@ namespace QLVBDHChat.Tests
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Server = new ChatServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
             Server.Start(0);
+            Environment.SetEnvironmentVariable("OPENER_LOG", Opened);
             Web = "http://127.0.0.1:" + Server.Port;
             Settings.Default.QLVBDHChat_ServicesChat_ChatService = Server.SoapUrl;
             Settings.Default.lindWeb = Web;
