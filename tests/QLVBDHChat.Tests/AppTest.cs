@@ -29,7 +29,10 @@ namespace QLVBDHChat.Tests
         protected readonly string Opened = Path.Combine(NewFolder(), "opened.txt");
         protected readonly List<string> Messages = new List<string>();
         protected readonly List<Func<Form, bool>> Dialogs = new List<Func<Form, bool>>();
+        // The button that answers a message box with the given text; null: its first button.
+        protected Func<string, string> Reply = text => null;
         private readonly List<Exception> errors = new List<Exception>();
+        private readonly HashSet<Form> answered = new HashSet<Form>();
         private readonly Control marshal = new Control();
         private System.Threading.Timer watcher;
 
@@ -52,6 +55,8 @@ namespace QLVBDHChat.Tests
             Web = "http://127.0.0.1:" + Server.Port;
             Settings.Default.QLVBDHChat_ServicesChat_ChatService = Server.SoapUrl;
             Settings.Default.lindWeb = Web;
+            Settings.Default["QLVBDHChat_update_brinotia_vn_ChatService"] = Server.SoapUrl;
+            Settings.Default["linkUpdate"] = Web;
             Common.MainService = new ChatService();
             Common.SID = "";
             Common.AllUser.Clear();
@@ -110,10 +115,14 @@ namespace QLVBDHChat.Tests
                 {
                     continue;
                 }
-                if (form.GetType().Name == "MessageBoxForm")
+                if (form.GetType().Name == "MessageBoxForm" && answered.Add(form))
                 {
-                    Messages.Add((string)Get(form, "msgbox_text"));
-                    Click(form, form.Controls.Count > 0 ? form.Controls[0].Text : "OK");
+                    string text = (string)Get(form, "msgbox_text");
+                    Messages.Add(text);
+                    if (!Click(form, Reply(text)))
+                    {
+                        Click(form, form.Controls[0].Text);
+                    }
                 }
             }
         }
@@ -122,16 +131,17 @@ namespace QLVBDHChat.Tests
         /// Clicks after the watcher's tick has returned, so a dialog that the click opens can be
         /// answered by the next tick.
         /// </summary>
-        protected static void Click(Control parent, string text)
+        protected static bool Click(Control parent, string text)
         {
             foreach (Control control in parent.Controls)
             {
                 if (control is Button && control.Text == text)
                 {
                     control.BeginInvoke(new Action(((Button)control).PerformClick));
-                    return;
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>
