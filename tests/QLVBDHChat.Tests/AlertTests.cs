@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using QLVBDHChat.Alert;
+using Xunit;
+
+namespace QLVBDHChat.Tests
+{
+    public class AlertTests : AppTest
+    {
+        private static T Open<T>() where T : Form
+        {
+            T form = null;
+            Assert.True(Pump(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null));
+            return form;
+        }
+
+        private string Login()
+        {
+            return Web + "/login/index?username=an&password=" + Common.Md5(Password);
+        }
+
+        [Fact]
+        public void J16_NewDocumentsPopUp_DoubleClickOpensThePageAndTakesItOff()
+        {
+            StartHosted();
+            frmHoSo popup = null;
+            Assert.True(Pump(() => (popup = Open<frmHoSo>()) != null && ((ListView)Get(popup, "listViewThongBao")).Items.Count == 4));
+            ListView list = (ListView)Get(popup, "listViewThongBao");
+            Assert.Equal(new[] { "0", "1", "2", "3" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).OrderBy(t => t).ToArray());
+            ListViewItem incoming = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[4].Text == "2");
+            Assert.Equal("Về việc tổ chức họp giao ban tháng", incoming.Text);
+            Assert.Equal("Gửi từ Lê Minh Chi", incoming.SubItems[1].Text);
+
+            incoming.Selected = true;
+            Call(popup, "listViewThongBao_MouseDoubleClick", list, null);
+            Call(popup, "btnXemAll_Click", null, null);
+
+            Assert.Equal(3, list.Items.Count);
+            Assert.Equal(new[] { Login() + "&url=/vbden/index/detail/id/1201", Login() + "&url=/index" }, File.ReadAllLines(Opened));
+        }
+
+        [Fact]
+        public void J17_DueReminderPopsUp_DismissAndSnooze()
+        {
+            StartHosted();
+            Assert.True(Pump(() => Untity.NhacNhos != null && Untity.NhacNhos.Count == 2));
+            // The next start shows the saved reminders that are due.
+            new Start("an", Common.Md5(Password));
+            frmNhacNho popup = Open<frmNhacNho>();
+            ListView list = (ListView)Get(popup, "listViewContainer");
+            Assert.Equal("Họp giao ban đầu tuần", list.Items.Cast<ListViewItem>().Single().Text);
+
+            list.Items[0].Selected = true;
+            Call(popup, "listViewContainer_Click", list, EventArgs.Empty);
+            ComboBox time = (ComboBox)Get(popup, "cbTime");
+            time.SelectedItem = time.Items.Cast<object>().First(i => i.ToString() == "1 giờ");
+            Call(popup, "cbTime_SelectionChangeCommitted", time, EventArgs.Empty);
+            Call(popup, "btnSnooze_Click", null, null);
+
+            Assert.Empty(list.Items);
+            Assert.False(popup.Visible);
+            NhacNhoDto snoozed = Untity.Soonze.Single();
+            Assert.InRange(snoozed.Ngay, DateTime.Now.AddMinutes(59), DateTime.Now.AddMinutes(60));
+            Assert.Empty(Untity.CheckTimeHenNhacNho(Untity.Soonze));
+            snoozed.Ngay = DateTime.Now;
+            Assert.Same(snoozed, Untity.CheckTimeHenNhacNho(Untity.Soonze).Single());
+
+            // The reminder comes back and is dismissed.
+            Untity.currentNhacNho.Add(snoozed);
+            popup.Excute();
+            popup.Show();
+            list.Items[0].Selected = true;
+            Call(popup, "listViewContainer_Click", list, EventArgs.Empty);
+            Call(popup, "btnDissmiss_Click", null, null);
+            Assert.Empty(Untity.currentNhacNho);
+            Assert.Empty(Untity.Soonze);
+            Assert.False(popup.Visible);
+        }
+
+        [Fact]
+        public void J18_InformationShowsCountsAndTabsOfSavedItems()
+        {
+            frmMain main = StartHosted();
+            Open<frmHoSo>();
+            Assert.True(Pump(() => ((ListView)Get(Open<frmHoSo>(), "listViewThongBao")).Items.Count == 4));
+
+            Call(main, "toolStripMenuItemThongTin_Click", null, null);
+            frmMessage message = Open<frmMessage>();
+            Assert.Equal("Văn bản đến (1)", ((LinkLabel)Get(message, "lnkVBDen")).Text);
+            Assert.Equal("Hồ sơ công việc (1)", ((LinkLabel)Get(message, "lnkHSCV")).Text);
+
+            Call(message, "lnkVBDen_LinkClicked", null, null);
+            frmInformation information = Open<frmInformation>();
+            Assert.Equal("tabPageVBDen", ((TabControl)Get(information, "tabControllnformation")).SelectedTab.Name);
+            DataGridView grid = (DataGridView)Get(information, "dgvVBDen");
+            Assert.Equal("1201", grid.Rows[0].Cells[1].Value.ToString());
+            Assert.Equal("125/UBND-VP", grid.Rows[0].Cells[2].Value.ToString());
+
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Call(information, "dtgvVanBanDenDoubleClick", grid, EventArgs.Empty);
+            Assert.Equal(Login() + "&url=/vbden/index/detail/id/1201", File.ReadAllText(Opened).Trim());
+        }
+    }
+}
