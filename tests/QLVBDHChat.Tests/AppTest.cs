@@ -42,6 +42,8 @@ namespace QLVBDHChat.Tests
             // folder ends with a separator; the test host's does not.
             AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            // The connection limit the program's App.config sets.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 20;
         }
 
         protected AppTest()
@@ -231,6 +233,17 @@ namespace QLVBDHChat.Tests
                     texts.Add(row["ID_R"] + ":" + row["USER"] + ":" + row["MESSAGE"]);
                 }
                 return texts;
+            }
+
+            private readonly List<string> received = new List<string>();
+
+            /// <summary>
+            /// Whether the message "ID_R:sender:text" has come so far (messages are sent async).
+            /// </summary>
+            public bool Got(string message)
+            {
+                received.AddRange(Messages());
+                return received.Contains(message);
             }
 
             public void Send(string ID_R, string text)

@@ -25,7 +25,7 @@ namespace QLVBDHChat.Tests
 
             Assert.True(room.Visible);
             Assert.Contains("Chào &lt;b&gt;Bình&lt;/b&gt;", Html(room));
-            Assert.Contains(room.ID_R + ":an:Chào <b>Bình</b>", binh.Messages());
+            Assert.True(Pump(() => binh.Got(room.ID_R + ":an:Chào <b>Bình</b>")));
 
             binh.Send(room.ID_R, "/type");
             Tick(main);
@@ -74,8 +74,8 @@ namespace QLVBDHChat.Tests
 
             Assert.Equal("Toàn cơ quan", room.Text);
             Assert.Equal(4, room.AllUser.Count);
-            Assert.Contains("1:an:Chào cả nhà", binh.Messages());
-            Assert.Contains("1:an:Chào cả nhà", dung.Messages());
+            Assert.True(Pump(() => binh.Got("1:an:Chào cả nhà")));
+            Assert.True(Pump(() => dung.Got("1:an:Chào cả nhà")));
 
             dung.Send("1", "Đã nhận");
             Tick(main);
@@ -95,7 +95,7 @@ namespace QLVBDHChat.Tests
             Call(room, "textBoxRoomName_Leave", null, null);
 
             Assert.Contains("Bạn đã đổi tên phòng chat thành: Dự án A", Html(room));
-            Assert.Contains(room.ID_R + ":an:/changename Dự án A", binh.Messages());
+            Assert.True(Pump(() => binh.Got(room.ID_R + ":an:/changename Dự án A")));
             Assert.Equal("Dự án A", binh.Rows(binh.Service.GetRoom(binh.SID, room.ID_R)).Values.First()["NAME"]);
 
             frmAddUser add = new frmAddUser { myfrmroom = room, ID_R = room.ID_R };
@@ -107,7 +107,7 @@ namespace QLVBDHChat.Tests
 
             Assert.True(room.AllUser.ContainsKey("chi"));
             Assert.Contains("Lê Minh Chi đã được thêm vào phòng.", Html(room));
-            Assert.Contains(room.ID_R + ":an:Lê Minh Chi đã được thêm vào phòng.", chi.Messages());
+            Assert.True(Pump(() => chi.Got(room.ID_R + ":an:Lê Minh Chi đã được thêm vào phòng.")));
 
             room.treeViewDeptUser.SelectedNode = room.treeViewDeptUser.Nodes["USER_binh"];
             Call(room, "rờiPhòngToolStripMenuItem_Click", null, null);
@@ -115,7 +115,7 @@ namespace QLVBDHChat.Tests
             Assert.False(room.AllUser.ContainsKey("binh"));
             Assert.Contains("Trần Thị Bình đã rời phòng.", Html(room));
             Assert.DoesNotContain(chi.Rows(chi.Service.GetRoom(chi.SID, room.ID_R)).Values, row => row["USER"] == "binh");
-            Assert.Contains(room.ID_R + ":an:/removeuser binh", chi.Messages());
+            Assert.True(Pump(() => chi.Got(room.ID_R + ":an:/removeuser binh")));
         }
 
         [Fact]

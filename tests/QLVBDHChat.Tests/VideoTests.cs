@@ -26,7 +26,7 @@ namespace QLVBDHChat.Tests
             Call(room, "hìnhÀnhToolStripMenuItem_Click", null, null);
 
             Assert.Contains("Bạn đã tạo phòng hội thoại.", Html(room));
-            Assert.Contains(room.ID_R + ":an:/video ", binh.Messages());
+            Assert.True(Pump(() => binh.Got(room.ID_R + ":an:/video ")));
             Assert.True(room.panelVideo.Visible);
             Assert.False(room.treeViewDeptUser.Visible);
             Control tiles = room.panelVideo.Controls["flowLayoutPanelUserPicture"];
