@@ -357,53 +357,29 @@ namespace QLVBDHChat
 
         public static void SetProgressBarMaxValue(ProgressBar pg, int value)
         {
-            if (pg.IsDisposed)
-            {
-                return;
-            }
-            if (pg.InvokeRequired)
-            {
-                pg.Invoke(new Action<ProgressBar, int>(SetProgressBarMaxValue), pg, value);
-            }
-            else
-            {
-                pg.Maximum = value;
-            }
+            OnControlThread(pg, () => pg.Maximum = value);
         }
 
         public static void SetProgressBarValue(ProgressBar pg, int value)
         {
-            if (pg.IsDisposed)
-            {
-                return;
-            }
-            if (pg.InvokeRequired)
-            {
-                pg.Invoke(new Action<ProgressBar, int>(SetProgressBarValue), pg, value);
-            }
-            else
-            {
-                pg.Value = value;
-            }
+            OnControlThread(pg, () => pg.Value = value);
         }
 
         public static void SetVisible(Control control, bool visible)
         {
-            if (control.IsDisposed)
-            {
-                return;
-            }
-            if (control.InvokeRequired)
-            {
-                control.Invoke(new Action<Control, bool>(SetVisible), control, visible);
-            }
-            else
-            {
-                control.Visible = visible;
-            }
+            OnControlThread(control, () => control.Visible = visible);
         }
 
         public static void SetDispose(Control control)
+        {
+            OnControlThread(control, control.Dispose);
+        }
+
+        /// <summary>
+        /// Runs the change on the thread that owns the control, for the transfer threads; a
+        /// control already gone is left alone.
+        /// </summary>
+        private static void OnControlThread(Control control, Action change)
         {
             if (control.IsDisposed)
             {
@@ -411,11 +387,11 @@ namespace QLVBDHChat
             }
             if (control.InvokeRequired)
             {
-                control.Invoke(new Action<Control>(SetDispose), control);
+                control.Invoke(change);
             }
             else
             {
-                control.Dispose();
+                change();
             }
         }
 
@@ -504,14 +480,17 @@ namespace QLVBDHChat
         /// </summary>
         public static bool FlashTaskBar(IntPtr handle)
         {
-            FLASHWINFO info = new FLASHWINFO { hwnd = handle, dwFlags = FLASHW_ALL | FLASHW_TIMERNOFG, uCount = uint.MaxValue };
-            info.cbSize = (uint)Marshal.SizeOf(info);
-            return FlashWindowEx(ref info);
+            return Flash(handle, FLASHW_ALL | FLASHW_TIMERNOFG, uint.MaxValue);
         }
 
         public static bool FlashTaskBar(IntPtr handle, int count)
         {
-            FLASHWINFO info = new FLASHWINFO { hwnd = handle, dwFlags = FLASHW_ALL, uCount = (uint)count };
+            return Flash(handle, FLASHW_ALL, (uint)count);
+        }
+
+        private static bool Flash(IntPtr handle, uint flags, uint count)
+        {
+            FLASHWINFO info = new FLASHWINFO { hwnd = handle, dwFlags = flags, uCount = count };
             info.cbSize = (uint)Marshal.SizeOf(info);
             return FlashWindowEx(ref info);
         }
