@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
@@ -360,9 +361,17 @@ namespace QLVBDHChat
             OnControlThread(pg, () => pg.Maximum = value);
         }
 
+        /// <summary>
+        /// The room follows the bar through SizeChanged (frmRoom.progressBarStatus_SizeChanged),
+        /// which a new Value does not raise: it is raised here.
+        /// </summary>
         public static void SetProgressBarValue(ProgressBar pg, int value)
         {
-            OnControlThread(pg, () => pg.Value = value);
+            OnControlThread(pg, () =>
+            {
+                pg.Value = value;
+                typeof(Control).GetMethod("OnSizeChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pg, new object[] { EventArgs.Empty });
+            });
         }
 
         public static void SetVisible(Control control, bool visible)

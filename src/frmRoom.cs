@@ -105,6 +105,13 @@ namespace QLVBDHChat
 
         private void LastAll_Click(object sender, HtmlElementEventArgs e)
         {
+            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            var logs = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "/Log/", ID_R + "_????_??_??.log");
+            Array.Sort(logs);
+            for (int i = logs.Length - 1; i >= 0; i--)
+            {
+                LoadMessageFromLog(Path.GetFileNameWithoutExtension(logs[i]).Substring(ID_R.Length + 1), i == 0);
+            }
         }
 
         private void Last1Month_Click(object sender, HtmlElementEventArgs e)

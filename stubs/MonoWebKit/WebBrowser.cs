@@ -85,12 +85,18 @@ namespace Mono.WebKit
         {
             var d = new Doc(this, uri, html);
             lock (Node.Gate) { doc = d; scrollY = 0; }
-            Hook(); Repaint();
-            LoadCommited?.Invoke(this, new LoadCommitedEventArgs(uri));
-            LoadFinished?.Invoke(this, new LoadFinishedEventArgs(uri)); // this makes WinForms' Document non-null
+            Hook(); Loaded();
+        }
+        void Loaded()
+        {
+            Repaint();
+            LoadCommited?.Invoke(this, new LoadCommitedEventArgs(doc.Url));
+            LoadFinished?.Invoke(this, new LoadFinishedEventArgs(doc.Url)); // this makes WinForms' Document non-null
         }
         public void Go(string url, LoadFlags flags) => Go(url);
-        public void Reload() { if (doc != null) Go(doc.Url); }
+        // Mono's WebBrowser asks for a reload whenever the control is enabled or disabled (a modal dialog):
+        // the loaded document is kept, as Windows keeps it, and only the load events come again
+        public void Reload() { if (doc != null) Loaded(); }
         public void Reload(ReloadOption option) => Reload();
         public void Stop() { }
         public bool Back() => false; public bool Forward() => false;

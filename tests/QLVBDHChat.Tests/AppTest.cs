@@ -267,6 +267,12 @@ namespace QLVBDHChat.Tests
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
+        protected static void Send(frmRoom room, string text)
+        {
+            ((TextBox)Get(room, "textBoxMessage")).Text = text;
+            Call(room, "buttonSend_Click", null, null);
+        }
+
         protected static string Html(frmRoom room, string id = "mainmessage")
         {
             return ((WebBrowser)Get(room, "webBrowserLogMessage")).Document.GetElementById(id).InnerHtml;

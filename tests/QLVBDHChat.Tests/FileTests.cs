@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,19 +17,27 @@ namespace QLVBDHChat.Tests
             return data;
         }
 
+        private static string Cell(frmRoom room, string id)
+        {
+            return ((WebBrowser)Get(room, "webBrowserLogMessage")).Document.GetElementById(id + "01").GetAttribute("width");
+        }
+
         [Fact]
-        public void J10_DroppedFileReachesTheOtherSideInParts()
+        public void J10_FileFromTheDialogOrDroppedReachesTheOtherSideInParts()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
             frmRoom room = OpenRoom(main, "binh");
+            Send(room, "Gửi anh báo cáo");
             string path = Path.Combine(NewFolder(), "baocao.bin");
             byte[] data = Bytes(100000);
             File.WriteAllBytes(path, data);
+            ChooseFile(path);
 
-            DataObject drop = new DataObject(DataFormats.FileDrop, new[] { path });
-            Call(room, "textBoxMessage_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Call(room, "buttonSendFile_Click", null, null);
 
+            // The dialog leaves the room's log as it was.
+            Assert.Contains("Gửi anh báo cáo", Html(room));
             Assert.Contains("baocao.bin", Html(room));
             Dictionary<string, string> offer = null;
             Assert.True(Pump(() => (offer = offer ?? binh.Rows(binh.Service.ReceiveRequestFile(binh.SID)).Values.FirstOrDefault()) != null));
@@ -46,7 +55,17 @@ namespace QLVBDHChat.Tests
                 received.AddRange(part);
             }
             Assert.Equal(data, received.ToArray());
-            Assert.True(Pump(() => ((Panel)Get(room, "panelSendFile")).Controls.Count == 0));
+            Panel panel = (Panel)Get(room, "panelSendFile");
+            Assert.True(Pump(() => panel.Controls.Count == 0));
+            string id = Regex.Match(Html(room), "id=\"?(file\\w+)_cancel").Groups[1].Value;
+            Assert.Equal("100%", Cell(room, id));
+
+            string dropped = Path.Combine(NewFolder(), "ghichu.txt");
+            File.WriteAllText(dropped, "ghi chú");
+            DataObject drop = new DataObject(DataFormats.FileDrop, new[] { dropped });
+            Call(room, "textBoxMessage_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Contains("ghichu.txt", Html(room));
+            Assert.True(Pump(() => panel.Controls.Count == 0));
         }
 
         [Fact]
@@ -76,6 +95,9 @@ namespace QLVBDHChat.Tests
 
             Assert.True(Pump(() => panel.Controls["ctlreceivefile" + id] == null));
             Assert.Equal(data, File.ReadAllBytes(target));
+            Assert.Equal("100%", Cell(form, id));
+            // The save dialog left the row and its links in the log.
+            doc = ((WebBrowser)Get(form, "webBrowserLogMessage")).Document;
             doc.GetElementById(id + "_open").InvokeMember("click");
             Assert.Equal(target, File.ReadAllText(Opened).Trim());
 

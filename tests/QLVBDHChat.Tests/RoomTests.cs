@@ -8,12 +8,6 @@ namespace QLVBDHChat.Tests
 {
     public class RoomTests : AppTest
     {
-        private static void Send(frmRoom room, string text)
-        {
-            ((TextBox)Get(room, "textBoxMessage")).Text = text;
-            Call(room, "buttonSend_Click", null, null);
-        }
-
         [Fact]
         public void J5_OneToOneChat_SendReceiveTypingAndClosedRoomPopsUp()
         {
@@ -145,18 +139,31 @@ namespace QLVBDHChat.Tests
             frmRoom room = OpenRoom(main, "binh");
             Send(room, "Tin hôm nay");
             string yesterday = DateTime.Now.AddDays(-1).ToString("yyyy_MM_dd");
-            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "Log/" + room.ID_R + "_" + yesterday + ".log",
-                "\n" + Common.Base64Encode("binh") + "~" + Common.Base64Encode("Tin hôm qua") + "~" + Common.Base64Encode("16:30"));
+            foreach (int day in new[] { 1, 7, 30, 31 })
+            {
+                File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + "Log/" + room.ID_R + "_" + DateTime.Now.AddDays(-day).ToString("yyyy_MM_dd") + ".log",
+                    "\n" + Common.Base64Encode("binh") + "~" + Common.Base64Encode("Tin " + day + " ngày trước") + "~" + Common.Base64Encode("16:30"));
+            }
             HtmlDocument doc = ((WebBrowser)Get(room, "webBrowserLogMessage")).Document;
 
             doc.GetElementById("last0day").InvokeMember("click");
             Assert.Contains("Tin hôm nay", Html(room));
-            Assert.DoesNotContain("Tin hôm qua", Html(room));
+            Assert.DoesNotContain("Tin 1 ngày trước", Html(room));
 
             doc.GetElementById("last1day").InvokeMember("click");
             string html = Html(room);
-            Assert.True(html.IndexOf("Lịch sử từ ngày " + yesterday.Replace('_', '/')) < html.IndexOf("Tin hôm qua"));
-            Assert.True(html.IndexOf("Tin hôm qua") < html.IndexOf("Tin hôm nay"));
+            Assert.True(html.IndexOf("Lịch sử từ ngày " + yesterday.Replace('_', '/')) < html.IndexOf("Tin 1 ngày trước"));
+            Assert.True(html.IndexOf("Tin 1 ngày trước") < html.IndexOf("Tin hôm nay"));
+
+            doc.GetElementById("last1month").InvokeMember("click");
+            Assert.Contains("Tin 30 ngày trước", Html(room));
+            Assert.DoesNotContain("Tin 31 ngày trước", Html(room));
+
+            doc.GetElementById("lastall").InvokeMember("click");
+            html = Html(room);
+            string[] order = { "Lịch sử từ ngày " + DateTime.Now.AddDays(-31).ToString("yyyy/MM/dd"), "Tin 31 ngày trước", "Tin 30 ngày trước", "Tin 7 ngày trước", "Tin 1 ngày trước", "Tin hôm nay" };
+            Assert.Equal(order, order.OrderBy(text => html.IndexOf(text)).ToArray());
+            Assert.DoesNotContain(order, text => html.IndexOf(text) < 0);
         }
     }
 }
