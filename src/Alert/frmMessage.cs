@@ -10,22 +10,21 @@ namespace QLVBDHChat.Alert
     public partial class frmMessage : Form
     {
         /// <summary>
-        /// Danh sách đọc từ file XML của người dùng, frmInformation và frmHoSo dùng lại
+        /// Danh sách đọc từ file XML của người dùng, đọc lại mỗi lần lấy; frmInformation và frmHoSo dùng lại
         /// </summary>
-        public static List<HSCVDto> HSCVs;
-        public static List<VBDiDto> VBDis;
-        public static List<VBDenDto> VBDens;
-        public static List<NhanTraoDoiDto> NTDs;
+        public static List<HSCVDto> HSCVs { get { return GerneralXML.FromXML<HSCVDto>(PathProfile + Untity.HSCV); } }
+        public static List<VBDiDto> VBDis { get { return GerneralXML.FromXML<VBDiDto>(PathProfile + Untity.VanBanDi); } }
+        public static List<VBDenDto> VBDens { get { return GerneralXML.FromXML<VBDenDto>(PathProfile + Untity.VanBanDen); } }
+        public static List<NhanTraoDoiDto> NTDs { get { return GerneralXML.FromXML<NhanTraoDoiDto>(PathProfile + Untity.NhanTraoDoi); } }
+
+        private static string PathProfile
+        {
+            get { return Untity.PathApp + "\\" + Untity.Product + "\\" + Untity.Profiles + "\\" + Untity.User + "\\"; }
+        }
 
         public frmMessage(string username)
         {
             InitializeComponent();
-            string pathProfile = Untity.PathApp + "\\" + Untity.Product + "\\" + Untity.Profiles + "\\" + username;
-            HSCVs = GerneralXML.FromXML<HSCVDto>(pathProfile + "\\" + Untity.HSCV);
-            VBDis = GerneralXML.FromXML<VBDiDto>(pathProfile + "\\" + Untity.VanBanDi);
-            VBDens = GerneralXML.FromXML<VBDenDto>(pathProfile + "\\" + Untity.VanBanDen);
-            NTDs = GerneralXML.FromXML<NhanTraoDoiDto>(pathProfile + "\\" + Untity.NhanTraoDoi);
-
             lnkHSCV.Text = "Hồ sơ công việc (" + Count(HSCVs) + ")";
             lnkVBDi.Text = "Văn bản đi (" + Count(VBDis) + ")";
             lnkVBDen.Text = "Văn bản đến (" + Count(VBDens) + ")";

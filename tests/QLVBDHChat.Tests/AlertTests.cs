@@ -27,9 +27,9 @@ namespace QLVBDHChat.Tests
         {
             StartHosted();
             frmHoSo popup = null;
-            Assert.True(Pump(() => (popup = Open<frmHoSo>()) != null && ((ListView)Get(popup, "listViewThongBao")).Items.Count == 4));
+            Assert.True(Pump(() => (popup = Open<frmHoSo>()) != null && ((ListView)Get(popup, "listViewThongBao")).Items.Count == 5));
             ListView list = (ListView)Get(popup, "listViewThongBao");
-            Assert.Equal(new[] { "0", "1", "2", "3" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).OrderBy(t => t).ToArray());
+            Assert.Equal(new[] { "0", "0", "1", "2", "3" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[4].Text).OrderBy(t => t).ToArray());
             ListViewItem incoming = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[4].Text == "2");
             Assert.Equal("Về việc tổ chức họp giao ban tháng", incoming.Text);
             Assert.Equal("Gửi từ Lê Minh Chi", incoming.SubItems[1].Text);
@@ -38,7 +38,7 @@ namespace QLVBDHChat.Tests
             Call(popup, "listViewThongBao_MouseDoubleClick", list, null);
             Call(popup, "btnXemAll_Click", null, null);
 
-            Assert.Equal(3, list.Items.Count);
+            Assert.Equal(4, list.Items.Count);
             Assert.Equal(new[] { Login() + "&url=/vbden/index/detail/id/1201", Login() + "&url=/index" }, File.ReadAllLines(Opened));
         }
 
@@ -80,28 +80,48 @@ namespace QLVBDHChat.Tests
             Assert.False(popup.Visible);
         }
 
+        private static void OpenFromPopup(frmHoSo popup, string type)
+        {
+            ListView list = (ListView)Get(popup, "listViewThongBao");
+            list.SelectedItems.Clear();
+            list.Items.Cast<ListViewItem>().First(i => i.SubItems[4].Text == type).Selected = true;
+            Call(popup, "listViewThongBao_MouseDoubleClick", list, null);
+        }
+
         [Fact]
-        public void J18_InformationShowsCountsAndTabsOfSavedItems()
+        public void J18_InformationShowsCountsAndTabsOfSavedItems_LessThoseOpenedFromThePopup()
         {
             frmMain main = StartHosted();
-            Open<frmHoSo>();
-            Assert.True(Pump(() => ((ListView)Get(Open<frmHoSo>(), "listViewThongBao")).Items.Count == 4));
+            frmHoSo popup = Open<frmHoSo>();
+            Assert.True(Pump(() => ((ListView)Get(popup, "listViewThongBao")).Items.Count == 5));
+            // Both work files are opened before "Thông tin" was ever shown.
+            OpenFromPopup(popup, "0");
+            OpenFromPopup(popup, "0");
+            Assert.Empty(frmMessage.HSCVs);
 
             Call(main, "toolStripMenuItemThongTin_Click", null, null);
             frmMessage message = Open<frmMessage>();
+            Assert.Equal("Hồ sơ công việc (0)", ((LinkLabel)Get(message, "lnkHSCV")).Text);
+            Assert.Equal("Văn bản đi (1)", ((LinkLabel)Get(message, "lnkVBDi")).Text);
             Assert.Equal("Văn bản đến (1)", ((LinkLabel)Get(message, "lnkVBDen")).Text);
-            Assert.Equal("Hồ sơ công việc (1)", ((LinkLabel)Get(message, "lnkHSCV")).Text);
+
+            // One more, after it was shown, takes just that one off.
+            OpenFromPopup(popup, "1");
+            Assert.Empty(frmMessage.VBDis);
+            Assert.Single(frmMessage.VBDens);
+            Assert.Single(frmMessage.NTDs);
 
             Call(message, "lnkVBDen_LinkClicked", null, null);
             frmInformation information = Open<frmInformation>();
             Assert.Equal("tabPageVBDen", ((TabControl)Get(information, "tabControllnformation")).SelectedTab.Name);
+            Assert.Empty(((DataGridView)Get(information, "dgvHSVC")).Rows);
             DataGridView grid = (DataGridView)Get(information, "dgvVBDen");
             Assert.Equal("1201", grid.Rows[0].Cells[1].Value.ToString());
             Assert.Equal("125/UBND-VP", grid.Rows[0].Cells[2].Value.ToString());
 
             grid.CurrentCell = grid.Rows[0].Cells[1];
             Call(information, "dtgvVanBanDenDoubleClick", grid, EventArgs.Empty);
-            Assert.Equal(Login() + "&url=/vbden/index/detail/id/1201", File.ReadAllText(Opened).Trim());
+            Assert.Equal(Login() + "&url=/vbden/index/detail/id/1201", File.ReadAllLines(Opened).Last());
         }
     }
 }
