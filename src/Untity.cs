@@ -84,7 +84,7 @@ namespace QLVBDHChat
             }
             catch (Exception ex)
             {
-                WriteLog(DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\tfrmNhacNho.CheckTimeHenNhacNho\t" + ex.Message);
+                WriteLog(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\tfrmNhacNho.CheckTimeHenNhacNho\t" + ex.Message);
             }
             return hensnhacNho;
 
@@ -151,7 +151,7 @@ namespace QLVBDHChat
             }
             catch (Exception ex)
             {
-                Untity.WriteLog(DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\tfrmNhacNho.CheckTime\t" + ex.Message); 
+                Untity.WriteLog(DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\tfrmNhacNho.CheckTime\t" + ex.Message); 
             }
             return rejected;
         }

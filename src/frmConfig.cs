@@ -48,6 +48,7 @@ namespace QLVBDHChat
                     if (textReader.Name == "serviceschat")
                         url = textReader.ReadElementContentAsString();
                 }
+                textReader.Close();
                 // The endpoint goes into settings before ChatService is created, so the test call
                 // below runs against it. It is kept only if the test passes.
                 Settings.Default.QLVBDHChat_ServicesChat_ChatService = url;

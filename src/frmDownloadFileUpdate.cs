@@ -20,6 +20,7 @@ namespace QLVBDHChat
         List<string> token = new List<string>();
         bool isRunFirst = true;
         bool isNew = false;
+        bool isError = false;
 
         private IContainer components;
         private Label lblUpdate;
@@ -95,16 +96,17 @@ namespace QLVBDHChat
                 FileInfo[] Files = d.GetFiles(); //Getting all files
                 foreach (FileInfo file in Files)
                 {
-                    WebClient client = new WebClient();
-                    client.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed);
-
                     if (file.Name != "QLVBDHUpdate.exe")
                     {
                         string check = service.Update(file.Name, Common.Md5File(file.Name));
                         if (check == "1")
                         {
+                            WebClient client = new WebClient();
+                            client.DownloadFileCompleted += new AsyncCompletedEventHandler(Completed);
                             isNew = true;
                             string newFilePath = folderUpdate + "\\" + file.Name;
+                            //File tải không được thì bỏ đi, không để lại cho lần cập nhật sau
+                            client.DownloadFileCompleted += (s, args) => { if (args.Error != null) File.Delete(newFilePath); };
                             increment++;
                             client.DownloadFileAsync(new Uri(Properties.Settings.Default.linkUpdate + "/chat/" + file.Name), newFilePath, increment);
                             //Add token vao list
@@ -130,9 +132,18 @@ namespace QLVBDHChat
         {
             //Remove dc thi token.coutn --;
             token.Remove(e.UserState.ToString());
+            ((WebClient)sender).Dispose();
+            isError = isError || e.Error != null;
             if (token.Count == 0)
             {
                 this.Hide();
+                //Có file tải không được thì không chạy cập nhật
+                if (isError)
+                {
+                    MessageBox.Show("Quá trình download file không thành công, phần mềm chưa được cập nhật.", "Cap nhat phan memn");
+                    this.Close();
+                    return;
+                }
                 DialogResult traloi = MessageBox.Show("Quá trình download file hoàn thành, để thực hiện quá trình cập nhật. \nNhấn nút Yes để cập nhật phần mềm, Nhấn nút No hủy cập nhật",
                    "Cap nhat phan memn", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 switch (traloi)

@@ -75,7 +75,7 @@ namespace QLVBDHChat
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmHoSo.XMLToView" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmHoSo.XMLToView" + "\t" + ex.Message);
             }
             finally
             {
@@ -155,7 +155,7 @@ namespace QLVBDHChat
             string user = Untity.User;
             string pass = Untity.pass;
             string url = Properties.Settings.Default.linkLoginWeb.Replace("RPADD", Properties.Settings.Default.lindWeb)
-                .Replace("RPLUSN", user).Replace("RPLPASS", pass);
+                .Replace("RPLUSN", Uri.EscapeDataString(user)).Replace("RPLPASS", Uri.EscapeDataString(pass));
             switch (type)
             {
                 case "0":
@@ -198,7 +198,7 @@ namespace QLVBDHChat
             string user = Untity.User;
             string pass = Untity.pass;
             string url = Properties.Settings.Default.linkLoginWeb.Replace("RPADD", Properties.Settings.Default.lindWeb)
-                .Replace("RPLUSN", user).Replace("RPLPASS", pass) + "&url=/index";
+                .Replace("RPLUSN", Uri.EscapeDataString(user)).Replace("RPLPASS", Uri.EscapeDataString(pass)) + "&url=/index";
             System.Diagnostics.Process.Start(url);
         }
         #endregion

@@ -66,7 +66,9 @@ namespace QLVBDHChat
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            // This runs on every load, including the reloads from the login and logout menus.
+            // This runs on every load, including the reloads from the login and logout menus, so the
+            // handler is taken off before it is added.
+            Common.MainService.ReceiveUserInformationCompleted -= new QLVBDHChat.ServicesChat.ReceiveUserInformationCompletedEventHandler(MainService_ReceiveUserInformationCompleted);
             Common.MainService.ReceiveUserInformationCompleted += new QLVBDHChat.ServicesChat.ReceiveUserInformationCompletedEventHandler(MainService_ReceiveUserInformationCompleted);
             Common.InitService();
             this.Icon = QLVBDHChat.Properties.Resources.Notify1;
@@ -184,12 +186,16 @@ namespace QLVBDHChat
                 {
                     Dictionary<string, Dictionary<string, string>> AllRoomDict = Common.GetRoom(name[1]);
                     Dictionary<string, string> RoomDict = null;
-                    // Only the first room entry is read, to get ID_R. If GetRoom returns no rows,
-                    // RoomDict stays null and the lookups below throw.
+                    // Only the first room entry is read, to get ID_R. If GetRoom returns no rows
+                    // (the session has ended), there is no room to open.
                     foreach (object obj in AllRoomDict.Values)
                     {
                         RoomDict = (Dictionary<string, string>)obj;
                         break;
+                    }
+                    if (RoomDict == null)
+                    {
+                        return;
                     }
                     frmRoom frm;
                     try
@@ -279,8 +285,8 @@ namespace QLVBDHChat
         {
             try
             {
-                openFileDialogAvatar.ShowDialog();
-                if (openFileDialogAvatar.FileName != "")
+                DialogResult result = openFileDialogAvatar.ShowDialog();
+                if (result == DialogResult.OK && openFileDialogAvatar.FileName != "")
                 {
                     FileInfo fileInfo = new FileInfo(openFileDialogAvatar.FileName);
                     // An example: a 60 KB file (61440 bytes) is rejected before it is read.
@@ -320,13 +326,14 @@ namespace QLVBDHChat
             try
             {
                 // Only a changed status is sent. The cached STATUS is updated afterwards, so the
-                // next leave compares against the new text.
-                if (textBoxStatus.Text != Common.AllUser[QLVBDHChat.Properties.Settings.Default.Username].STATUS)
+                // next leave compares against the new text. The placeholder stands for an empty status.
+                string status = (textBoxStatus.Text != "Thông điệp...") ? textBoxStatus.Text : "";
+                if (status != Common.AllUser[QLVBDHChat.Properties.Settings.Default.Username].STATUS)
                 {
-                    Common.SendInformation("", "", "", textBoxStatus.Text, "", "");
+                    Common.SendInformation("", "", "", status, "", "");
                 }
                 textBoxStatus.BorderStyle = BorderStyle.None;
-                Common.AllUser[QLVBDHChat.Properties.Settings.Default.Username].STATUS = textBoxStatus.Text;
+                Common.AllUser[QLVBDHChat.Properties.Settings.Default.Username].STATUS = status;
             }
             catch (Exception)
             {
@@ -376,7 +383,7 @@ namespace QLVBDHChat
                                 if (Common.AllUser[name[1]].IdleTime > 120)
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Ra ngoài (" + int.Parse((Common.AllUser[name[1]].IdleTime / 60).ToString()) + " phút)";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), r.X + 53 + lv, r.Y, 16, 16);
+                                    using (Image icon = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png")) e.Graphics.DrawImage(icon, r.X + 53 + lv, r.Y, 16, 16);
                                     // Each status icon shifts the text 18 px right: a 16 px icon
                                     // plus a gap.
                                     lv += 18;
@@ -384,13 +391,13 @@ namespace QLVBDHChat
                                 else if (Common.AllUser[name[1]].VISIBLE == "2")
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Bận";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif"), r.X + 53 + lv, r.Y, 16, 16);
+                                    using (Image icon = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif")) e.Graphics.DrawImage(icon, r.X + 53 + lv, r.Y, 16, 16);
                                     lv += 18;
                                 }
                                 else if (Common.AllUser[name[1]].VISIBLE == "3")
                                 {
                                     textsplit[0] = textsplit[0].Trim() + " - Ra ngoài";
-                                    e.Graphics.DrawImage(Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), r.X + 53 + lv, r.Y, 16, 16);
+                                    using (Image icon = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png")) e.Graphics.DrawImage(icon, r.X + 53 + lv, r.Y, 16, 16);
                                     lv += 18;
                                 }
 

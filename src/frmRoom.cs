@@ -224,8 +224,9 @@ namespace QLVBDHChat
                                 {
                                     //Đổi tên nhóm trên CSDL
                                     Common.ChangeNameRoom(this.ID_R, mes[1]);
-                                    //Gửi thông báo
+                                    //Gửi thông báo; đã gửi ở đây thì nơi gọi không gửi lại
                                     Common.SendMessageAsync(this.ID_R, "/changename " + mes[1]);
+                                    islog = false;
                                 }
                                 isnoti = true;
                             }
@@ -245,7 +246,7 @@ namespace QLVBDHChat
                                         AllUser.Remove(mes[1]);
                                         Common.SendMessageAsync(this.ID_R, "/removeuser " + mes[1]);
                                         message = Common.AllUser[mes[1]].FULLNAME + " đã rời phòng.";
-                                        islog = true;
+                                        islog = false;
                                         addusertree = false;
                                     }
                                     else
@@ -274,6 +275,7 @@ namespace QLVBDHChat
                             {
                                 CreateVideoConference();
                                 Common.SendMessageAsync(ID_R, "/video ");
+                                islog = false;
                                 message = "Bạn đã tạo phòng hội thoại.";
                             }
                             else
@@ -407,13 +409,13 @@ namespace QLVBDHChat
                         if (Common.AllUser[split[1]].VISIBLE == "2")
                         {
                             tt[0] = tt[0].Trim() + " - Bận";
-                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
+                            using (Image icon = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif")) e.Graphics.DrawImage(icon, rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
                         if (Common.AllUser[split[1]].VISIBLE == "3")
                         {
                             tt[0] = tt[0].Trim() + " - Ra ngoài";
-                            e.Graphics.DrawImage(Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/away.png"), rect.X + 53 + addsizewidth, rect.Y, 16, 16);
+                            using (Image icon = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/away.png")) e.Graphics.DrawImage(icon, rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
                         if (tt.Length == 2)
@@ -775,13 +777,13 @@ namespace QLVBDHChat
         {
             try
             {
-                //Nếu tin nhắn cũ trùng với mới nhất thì để trạng thái là untyping
-                if (OldMessage == textBoxMessage.Text && OldMessage != "")
+                //Nếu đang soạn và tin nhắn không đổi từ lần trước thì để trạng thái là untyping
+                if (OldMessage == textBoxMessage.Text && OldMessage != "" && IsTyping)
                 {
                     Common.SendMessageAsync(ID_R, "/untype");
                     IsTyping = false;
-                    OldMessage = textBoxMessage.Text;
                 }
+                OldMessage = textBoxMessage.Text;
             }
             catch (System.Net.WebException ex)
             {
@@ -876,6 +878,7 @@ namespace QLVBDHChat
                     string picpath = AppDomain.CurrentDomain.BaseDirectory + "/image/" + filename;
                     img = (Image)Clipboard.GetImage();
                     img.Save(picpath, ImageFormat.Png);
+                    img.Dispose();
                     AddSendFile(picpath, filename);
                     Clipboard.Clear();
                 }

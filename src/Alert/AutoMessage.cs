@@ -117,14 +117,14 @@ namespace QLVBDHChat.Alert
             List<NhacNhoDto> lstSnooxe = Untity.CheckTimeHenNhacNho(Untity.Soonze);
             List<NhacNhoDto> nhacNho = Untity.NhacNhos;
             //list nhắc nhở hiện tại == null thì thêm list new vào
+            if (Untity.currentNhacNho == null)
+            {
+                Untity.currentNhacNho = new List<NhacNhoDto>();
+            }
             if (nhacNho != null && nhacNho.Count > 0)
             {
                 List<NhacNhoDto> lstTemp = Untity.CheckTime(nhacNho);
                 Untity.currentNhacNho.AddRange(lstTemp);
-            }
-            if (Untity.currentNhacNho == null)
-            {
-                Untity.currentNhacNho = new List<NhacNhoDto>();
             }
             //Nếu có content mới hoặc lặp lại thì hiển thị
             if ((lstSnooxe.Count > 0 || Untity.currentNhacNho.Count > 0))

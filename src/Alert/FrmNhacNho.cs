@@ -67,7 +67,7 @@ namespace QLVBDHChat.Alert
             catch (Exception ex)
             {
                 listViewContainer.EndUpdate();
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.XMLToView" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.XMLToView" + "\t" + ex.Message);
             }
             finally
             {
@@ -128,7 +128,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.listViewContainer_Click" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.listViewContainer_Click" + "\t" + ex.Message);
             }
         }
 
@@ -212,7 +212,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.UpdateDissmissData" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.UpdateDissmissData" + "\t" + ex.Message);
             }
         }
 
@@ -246,7 +246,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.UpdateDataSoonze" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.UpdateDataSoonze" + "\t" + ex.Message);
             }
             return isUpdate;
         }
@@ -275,7 +275,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.CheckTime" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.CheckTime" + "\t" + ex.Message);
             }
             return lctTemp;
         }
@@ -315,7 +315,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmNhacNho.cbTime_SelectionChangeCommitted" + "\t" + ex.Message);
+                process.WriteLog(pathFileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmNhacNho.cbTime_SelectionChangeCommitted" + "\t" + ex.Message);
             }
         }
 

@@ -39,7 +39,7 @@ namespace QLVBDHChat.Alert
             InitializeComponent();
             setToolTip();
             dirOff = pathApp + "\\" + product + "\\" + dirProfile + "\\" + userAcc;
-            urlLogin = QLVBDHChat.Properties.Settings.Default.linkLoginWeb.Replace("RPADD", QLVBDHChat.Properties.Settings.Default.lindWeb).Replace("RPLUSN", userAcc).Replace("RPLPASS", Untity.pass);
+            urlLogin = QLVBDHChat.Properties.Settings.Default.linkLoginWeb.Replace("RPADD", QLVBDHChat.Properties.Settings.Default.lindWeb).Replace("RPLUSN", Uri.EscapeDataString(userAcc)).Replace("RPLPASS", Uri.EscapeDataString(Untity.pass));
             dgvHSVC.AutoGenerateColumns = false;
             dgvVBDen.AutoGenerateColumns = false;
             dgvVBDi.AutoGenerateColumns = false;
@@ -139,7 +139,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmInformation.dtgvVanBanDenDoubleClick" + "\t" + ex.Message);
+                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmInformation.dtgvVanBanDenDoubleClick" + "\t" + ex.Message);
             }
         }
 
@@ -158,7 +158,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmInformation.dtgvVanBanDiDoubleClick" + "\t" + ex.Message);
+                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmInformation.dtgvVanBanDiDoubleClick" + "\t" + ex.Message);
             }
         }
 
@@ -177,7 +177,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmInformation.dtgvHSCVDoubleClick" + "\t" + ex.Message);
+                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmInformation.dtgvHSCVDoubleClick" + "\t" + ex.Message);
             }
         }
         private void dtgvTraoDoiDoubleClick(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmInformation.dtgvTraoDoiDoubleClick" + "\t" + ex.Message);
+                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmInformation.dtgvTraoDoiDoubleClick" + "\t" + ex.Message);
             }
         }
         /// <summary>
@@ -305,7 +305,7 @@ namespace QLVBDHChat.Alert
             }
             catch (Exception ex)
             {
-                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "\t" + "frmInformation.checkTime" + "\t" + ex.Message);
+                process.WriteLog(dirOff + "\\" + fileLog, DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "\t" + "frmInformation.checkTime" + "\t" + ex.Message);
                 return false;
             }
         }

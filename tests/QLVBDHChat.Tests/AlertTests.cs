@@ -78,6 +78,15 @@ namespace QLVBDHChat.Tests
             Assert.Empty(Untity.currentNhacNho);
             Assert.Empty(Untity.Soonze);
             Assert.False(popup.Visible);
+
+            // A saved file that holds no list (an interrupted save) leaves no current list; the due
+            // reminder from the service still pops up at the next check.
+            File.WriteAllText(Path.Combine(Untity.PathApp, Untity.Product, Untity.Profiles, "an", Untity.NhacNho), "");
+            AutoMessage auto = new AutoMessage(0);
+            Assert.Null(Untity.currentNhacNho);
+            Call(auto, "AutoCheckNhacNho", null, EventArgs.Empty);
+            Assert.True(popup.Visible);
+            Assert.Equal("Họp giao ban đầu tuần", list.Items.Cast<ListViewItem>().Single().Text);
         }
 
         private static void OpenFromPopup(frmHoSo popup, string type)

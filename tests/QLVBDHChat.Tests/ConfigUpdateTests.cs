@@ -58,12 +58,22 @@ namespace QLVBDHChat.Tests
             Messages.Clear();
 
             Call(main, "cậpNhậtToolStripMenuItem_Click", null, null);
-            offering.Stop();
 
             Assert.Equal(2, Messages.Count);
             Assert.StartsWith("Có một phiên bản mới", Messages[0]);
             Assert.Equal("<html>", File.ReadAllText(update + "/template.html"));
             Assert.Single(Directory.GetFiles(update));
+
+            // A download that fails (the file is missing on the download server) is told, and the updater is not offered.
+            Directory.Delete(update, true);
+            Settings.Default["linkUpdate"] = Web;
+            Messages.Clear();
+            Call(main, "cậpNhậtToolStripMenuItem_Click", null, null);
+            offering.Stop();
+
+            Assert.Equal(2, Messages.Count);
+            Assert.StartsWith("Quá trình download file không thành công", Messages[1]);
+            Assert.Empty(Directory.GetFiles(update));
         }
     }
 }

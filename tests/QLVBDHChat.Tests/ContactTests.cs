@@ -38,18 +38,24 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J3_StatusTextReachesOthers()
+        public void J3_StatusTextReachesOthers_ThePlaceholderDoesNot()
         {
-            frmMain main = StartHosted();
-            Peer binh = LogIn("binh");
+            frmMain main = StartHosted("binh");
+            Peer an = LogIn("an");
             TextBox status = (TextBox)Get(main, "textBoxStatus");
+
+            // An empty status shows the placeholder; leaving the box unchanged sends nothing.
+            Assert.Equal("Thông điệp...", status.Text);
+            Call(main, "textBoxStatus_Leave", null, null);
+            Assert.Equal("", an.Rows(an.Service.ReceiveUserInformation(an.SID, "binh")).Values.Single()["STATUS"]);
+            Assert.Equal("", Common.AllUser["binh"].STATUS);
 
             status.Text = "Đi công tác đến thứ Sáu";
             Call(main, "textBoxStatus_Leave", null, null);
 
-            var row = binh.Rows(binh.Service.ReceiveUserInformation(binh.SID, "an")).Values.Single();
+            var row = an.Rows(an.Service.ReceiveUserInformation(an.SID, "binh")).Values.Single();
             Assert.Equal("Đi công tác đến thứ Sáu", row["STATUS"]);
-            Assert.Equal("Đi công tác đến thứ Sáu", Common.AllUser["an"].STATUS);
+            Assert.Equal("Đi công tác đến thứ Sáu", Common.AllUser["binh"].STATUS);
         }
 
         [Fact]

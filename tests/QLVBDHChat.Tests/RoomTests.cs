@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,6 +15,19 @@ namespace QLVBDHChat.Tests
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
             frmRoom room = OpenRoom(main, "binh");
+
+            // Typing, then a whole tick of the typing timer with no change, tells binh once that an stopped.
+            TextBox text = (TextBox)Get(room, "textBoxMessage");
+            text.Text = "X";
+            text.Text = "Xin";
+            List<string> got = new List<string>();
+            Call(room, "timerDetectTyping_Tick", null, null);
+            Call(room, "timerDetectTyping_Tick", null, null);
+            Pump(() => { got.AddRange(binh.Messages()); return got.Contains(room.ID_R + ":an:/untype"); });
+            Call(room, "timerDetectTyping_Tick", null, null);
+            Pump(() => { got.AddRange(binh.Messages()); return false; }, 1500);
+            Assert.Single(got, room.ID_R + ":an:/type");
+            Assert.Single(got, room.ID_R + ":an:/untype");
 
             Send(room, "Chào <b>Bình</b>");
 
@@ -33,6 +47,13 @@ namespace QLVBDHChat.Tests
             Assert.True(room.Visible);
             Assert.Equal("", Html(room, "typing"));
             Assert.Contains("Xin chào An", Html(room));
+
+            // A user whose room the service does not give (the session has ended) opens nothing.
+            Common.MainService.Logout(Common.SID);
+            TreeView tree = (TreeView)Get(main, "treeViewDeptUser");
+            tree.SelectedNode = tree.Nodes.Find("USER_chi", true)[0];
+            Call(main, "treeViewDeptUser_MouseDoubleClick", null, null);
+            Assert.Single(Common.AllRoom);
         }
 
         [Fact]
@@ -91,6 +112,11 @@ namespace QLVBDHChat.Tests
             Assert.Contains("Bạn đã đổi tên phòng chat thành: Dự án A", Html(room));
             Assert.True(Pump(() => binh.Got(room.ID_R + ":an:/changename Dự án A")));
             Assert.Equal("Dự án A", binh.Rows(binh.Service.GetRoom(binh.SID, room.ID_R)).Values.First()["NAME"]);
+            // Typed in the message box, the command reaches the room once.
+            Send(room, "/changename Dự án B");
+            List<string> got = new List<string>();
+            Pump(() => { got.AddRange(binh.Messages()); return got.Count(m => m.Contains("/changename")) > 1; }, 2000);
+            Assert.Single(got, room.ID_R + ":an:/changename Dự án B");
 
             frmAddUser add = new frmAddUser { myfrmroom = room, ID_R = room.ID_R };
             add.Show(room);
