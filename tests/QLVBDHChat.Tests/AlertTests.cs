@@ -23,7 +23,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J16_NewDocumentsPopUp_DoubleClickOpensThePageAndTakesItOff()
+        public void NewDocumentsPopUp_DoubleClickOpensThePageAndTakesItOff()
         {
             StartHosted();
             frmHoSo popup = null;
@@ -43,7 +43,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J17_DueReminderPopsUp_DismissAndSnooze()
+        public void DueReminderPopsUp_DismissAndSnooze()
         {
             StartHosted();
             Assert.True(Pump(() => Untity.NhacNhos != null && Untity.NhacNhos.Count == 2));
@@ -98,7 +98,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J18_InformationShowsCountsAndTabsOfSavedItems_LessThoseOpenedFromThePopup()
+        public void InformationShowsCountsAndTabsOfSavedItems_LessThoseOpenedFromThePopup()
         {
             frmMain main = StartHosted();
             frmHoSo popup = Open<frmHoSo>();

@@ -192,7 +192,7 @@ namespace QLVBDHChat.Tests
         }
 
         /// <summary>
-        /// The hosted start (J19): the program logged in with no login dialog.
+        /// The hosted start: the program logged in with no login dialog.
         /// </summary>
         protected frmMain StartHosted(string username = "an")
         {

@@ -12,7 +12,7 @@ namespace QLVBDHChat.Tests
     public class ConfigUpdateTests : AppTest
     {
         [Fact]
-        public void J13_ConfigSavesAServiceThatAnswersAndRefusesOneThatDoesNot()
+        public void ConfigSavesAServiceThatAnswersAndRefusesOneThatDoesNot()
         {
             frmConfig config = new frmConfig();
             config.Show();
@@ -32,7 +32,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J15_UpdateDownloadsChangedFilesIntoUpdate_OrSaysThereIsNone()
+        public void UpdateDownloadsChangedFilesIntoUpdate_OrSaysThereIsNone()
         {
             frmMain main = StartHosted();
             string update = AppDomain.CurrentDomain.BaseDirectory + "Update";

@@ -16,7 +16,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J2_PresenceReachesOthersAndOthersBusyOrAwayIsDrawn()
+        public void PresenceReachesOthersAndOthersBusyOrAwayIsDrawn()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -38,7 +38,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J3_StatusTextReachesOthers_ThePlaceholderDoesNot()
+        public void StatusTextReachesOthers_ThePlaceholderDoesNot()
         {
             frmMain main = StartHosted("binh");
             Peer an = LogIn("an");
@@ -59,7 +59,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J4_SmallAvatarReachesOthers_LargeOneIsRefused()
+        public void SmallAvatarReachesOthers_LargeOneIsRefused()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");

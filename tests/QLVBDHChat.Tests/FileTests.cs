@@ -23,7 +23,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J10_FileFromTheDialogOrDroppedReachesTheOtherSideInParts()
+        public void FileFromTheDialogOrDroppedReachesTheOtherSideInParts()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -69,7 +69,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J11_ReceiveAcceptSaveOpen_AndRefuseEndsTheTransfer()
+        public void ReceiveAcceptSaveOpen_AndRefuseEndsTheTransfer()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");

@@ -28,7 +28,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J1_LoginShowsTreeOwnNameAndGroups_RefusesEmptyAndWrong()
+        public void LoginShowsTreeOwnNameAndGroups_RefusesEmptyAndWrong()
         {
             AnswerLogin("an", "", "an", "sai", "an", Password);
             frmMain main = new frmMain();
@@ -50,7 +50,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J1_LoginDialogClosedLeavesNoSession()
+        public void LoginDialogClosedLeavesNoSession()
         {
             Dialogs.Add(form => { if (form is frmLogin) { form.Close(); return true; } return false; });
             frmMain main = new frmMain();
@@ -62,7 +62,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J19_HostedStartLogsInWithoutDialog()
+        public void HostedStartLogsInWithoutDialog()
         {
             frmMain main = StartHosted("binh");
 
@@ -73,7 +73,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J14_LogOutLogInAgainAndExit()
+        public void LogOutLogInAgainAndExit()
         {
             frmMain main = StartHosted();
             Peer chi = LogIn("chi");

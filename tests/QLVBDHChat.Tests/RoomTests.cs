@@ -10,7 +10,7 @@ namespace QLVBDHChat.Tests
     public class RoomTests : AppTest
     {
         [Fact]
-        public void J5_OneToOneChat_SendReceiveTypingAndClosedRoomPopsUp()
+        public void OneToOneChat_SendReceiveTypingAndClosedRoomPopsUp()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -57,7 +57,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J5_MessageToRoomNotOpenOpensItWithItsMembers()
+        public void MessageToRoomNotOpenOpensItWithItsMembers()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -73,7 +73,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J6_GroupChatReachesEveryMember()
+        public void GroupChatReachesEveryMember()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -99,7 +99,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J7_RenameRemoveAndAddMembersAreAnnounced()
+        public void RenameRemoveAndAddMembersAreAnnounced()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
@@ -139,7 +139,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J8_EmoticonPickedFromPickerShowsAsPicture_LongestCodeFirst()
+        public void EmoticonPickedFromPickerShowsAsPicture_LongestCodeFirst()
         {
             frmMain main = StartHosted();
             frmRoom room = OpenRoom(main, "binh");
@@ -159,7 +159,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J9_HistoryLinksShowEarlierDaysFromLog()
+        public void HistoryLinksShowEarlierDaysFromLog()
         {
             frmMain main = StartHosted();
             frmRoom room = OpenRoom(main, "binh");

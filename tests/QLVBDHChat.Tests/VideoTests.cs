@@ -17,7 +17,7 @@ namespace QLVBDHChat.Tests
         }
 
         [Fact]
-        public void J12_CreatePauseStop_AndAcceptAnInvitation()
+        public void CreatePauseStop_AndAcceptAnInvitation()
         {
             frmMain main = StartHosted();
             Peer binh = LogIn("binh");
