@@ -656,7 +656,7 @@ namespace QLVBDHChat
         private void titlePanel_MouseDown(object sender, MouseEventArgs e)
         {
             Common.ReleaseCapture();
-            Common.SendMessage(this.Handle, 0xA1, 0x2, 0);
+            Common.SendMessage(this.Handle, Common.WM_NCLBUTTONDOWN, 0x2, 0);
         }
 
         private void btnDong_Click(object sender, EventArgs e)

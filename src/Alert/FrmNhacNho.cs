@@ -88,9 +88,9 @@ namespace QLVBDHChat.Alert
         private void panelTitle_MouseMove(object sender, MouseEventArgs e)
         {
             Common.ReleaseCapture();
-            // Releasing mouse capture and sending message 161 with 2 lets the borderless title
+            // Releasing mouse capture and sending WM_NCLBUTTONDOWN with 2 lets the borderless title
             // panel drag the window.
-            Common.SendMessage(Handle, 161, 2, 0);
+            Common.SendMessage(Handle, Common.WM_NCLBUTTONDOWN, 2, 0);
         }
 
         private void pbClose_Click(object sender, EventArgs e)

@@ -249,7 +249,7 @@ namespace QLVBDHChat.Alert
         private void panelTitle_MouseMove(object sender, MouseEventArgs e)
         {
             Common.ReleaseCapture();
-            Common.SendMessage(this.Handle, 0xA1, 0x2, 0);
+            Common.SendMessage(this.Handle, Common.WM_NCLBUTTONDOWN, 0x2, 0);
         }
 
         private void frmInformation_Load(object sender, EventArgs e)
