@@ -188,9 +188,9 @@ namespace QLVBDHChat
                     Dictionary<string, string> RoomDict = null;
                     // Only the first room entry is read, to get ID_R. If GetRoom returns no rows
                     // (the session has ended), there is no room to open.
-                    foreach (object obj in AllRoomDict.Values)
+                    foreach (Dictionary<string, string> row in AllRoomDict.Values)
                     {
-                        RoomDict = (Dictionary<string, string>)obj;
+                        RoomDict = row;
                         break;
                     }
                     if (RoomDict == null)
@@ -232,9 +232,9 @@ namespace QLVBDHChat
                     }
                     // Both participants of each row are added. Users missing from AllUser are
                     // skipped.
-                    foreach (object obj in AllRoomDict.Values)
+                    foreach (Dictionary<string, string> row in AllRoomDict.Values)
                     {
-                        RoomDict = (Dictionary<string, string>)obj;
+                        RoomDict = row;
                         if (Common.AllUser.ContainsKey(RoomDict["USER1"]))
                         {
                             Common.AllRoom[RoomDict["ID_R"]].AddUser(Common.AllUser[RoomDict["USER1"]]);
@@ -382,7 +382,7 @@ namespace QLVBDHChat
                                 // integer division, so 179 shows 2 minutes.
                                 if (Common.AllUser[name[1]].IdleTime > 120)
                                 {
-                                    textsplit[0] = textsplit[0].Trim() + " - Ra ngoài (" + int.Parse((Common.AllUser[name[1]].IdleTime / 60).ToString()) + " phút)";
+                                    textsplit[0] = textsplit[0].Trim() + " - Ra ngoài (" + (Common.AllUser[name[1]].IdleTime / 60) + " phút)";
                                     using (Image icon = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "image/away.png")) e.Graphics.DrawImage(icon, r.X + 53 + lv, r.Y, 16, 16);
                                     // Each status icon shifts the text 18 px right: a 16 px icon
                                     // plus a gap.
@@ -434,7 +434,7 @@ namespace QLVBDHChat
                         rectanglebounds.Width = treeViewDeptUser.Width;
                         rectanglebounds.Height -= 3;
                         e.Graphics.DrawImage(imageListTreeView.Images[(e.Node.IsExpanded ? 1 : 0)], rectanglebounds.Left + 2 + lv, rectanglebounds.Top + 17, 10, 10);
-                        e.Graphics.DrawString(e.Node.Text, Common.FontUsername, Brushes.Orange, (float)(rectanglebounds.Left + 12 + lv), (float)(rectanglebounds.Top + 17));
+                        e.Graphics.DrawString(e.Node.Text, Common.FontUsername, Brushes.Orange, rectanglebounds.Left + 12 + lv, rectanglebounds.Top + 17);
                     }
                 }
             }
@@ -536,10 +536,8 @@ namespace QLVBDHChat
                     frm.ID_R = listViewGroup.SelectedItems[0].Name;
                     Common.AllRoom.Add(listViewGroup.SelectedItems[0].Name,frm);
                     Dictionary<string, Dictionary<string, string>> AllRoomDict = Common.GetRoom(listViewGroup.SelectedItems[0].Name);
-                    Dictionary<string, string> RoomDict;
-                    foreach (object obj in AllRoomDict.Values)
+                    foreach (Dictionary<string, string> RoomDict in AllRoomDict.Values)
                     {
-                       RoomDict = (Dictionary<string, string>)obj;
                         frm.Text=RoomDict["NAME"];
                         if (Common.AllUser.ContainsKey(RoomDict["USER"]))
                         {

@@ -99,13 +99,13 @@ namespace QLVBDHChat
 
         private void Last0Date_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             LoadMessageFromLog(DateTime.Now.ToString("yyyy_MM_dd"), true);
         }
 
         private void LastAll_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             var logs = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "/Log/", ID_R + "_????_??_??.log");
             Array.Sort(logs);
             for (int i = logs.Length - 1; i >= 0; i--)
@@ -116,7 +116,7 @@ namespace QLVBDHChat
 
         private void Last1Month_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             for (int i = 0; i < 31; i++)
             {
                 LoadMessageFromLog(DateTime.Now.AddDays(-i).ToString("yyyy_MM_dd"), i == 30);
@@ -125,7 +125,7 @@ namespace QLVBDHChat
 
         private void Last1Week_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             for (int i = 0; i < 7; i++)
             {
                 LoadMessageFromLog(DateTime.Now.AddDays(-i).ToString("yyyy_MM_dd"), i == 6);
@@ -134,7 +134,7 @@ namespace QLVBDHChat
 
         private void Last2Date_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             LoadMessageFromLog(DateTime.Now.ToString("yyyy_MM_dd"), false);
             LoadMessageFromLog(DateTime.Now.AddDays(-1).ToString("yyyy_MM_dd"), false);
             LoadMessageFromLog(DateTime.Now.AddDays(-2).ToString("yyyy_MM_dd"), true);
@@ -142,7 +142,7 @@ namespace QLVBDHChat
 
         private void Last1Date_Click(object sender, HtmlElementEventArgs e)
         {
-            ((HtmlElement)(webBrowserLogMessage.Document.GetElementById("mainmessage"))).InnerHtml = "";
+            webBrowserLogMessage.Document.GetElementById("mainmessage").InnerHtml = "";
             LoadMessageFromLog(DateTime.Now.ToString("yyyy_MM_dd"), false);
             LoadMessageFromLog(DateTime.Now.AddDays(-1).ToString("yyyy_MM_dd"), true);
         }
@@ -499,12 +499,12 @@ namespace QLVBDHChat
                 string id = "file" + Common.Md5(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Common.Rand());
                 //Tạo mới một control gửi file
                 var ctlTMP = new ctlSendFile();
-                ((ctlSendFile)ctlTMP).labelFileName.Text = safefilename;
+                ctlTMP.labelFileName.Text = safefilename;
                 ctlTMP.Dock = DockStyle.Top;
                 ctlTMP.Name = "ctlsendfile" + id;
                 panelSendFile.Controls.Add(ctlTMP);
                 ctlTMP.Visible = true;
-                ((ctlSendFile)ctlTMP).progressBarStatus.Tag = id;
+                ctlTMP.progressBarStatus.Tag = id;
                 Common.MakeMessage(webBrowserLogMessage.Document, Common.MakeMessageSendFile(id, safefilename), Settings.Default.Username, DateTime.Now.ToString("HH:mm") + "<br>" + Common.MakeTimeSendFile(id), false, true, lastusername, false);
                 webBrowserLogMessage.Document.Window.ScrollTo(new Point(0, 100000));
                 ctlTMP.progressBarStatus.SizeChanged += progressBarStatus_SizeChanged;
@@ -512,7 +512,7 @@ namespace QLVBDHChat
                 ctlTMP.CurrentHtmlHtmlDocument = webBrowserLogMessage.Document;
                 ctlTMP.HtmlElementIdCancel = id + "_cancel";
 
-                SendFileThread th = new SendFileThread(filename, ((ctlSendFile)ctlTMP).progressBarStatus, ID_R);
+                SendFileThread th = new SendFileThread(filename, ctlTMP.progressBarStatus, ID_R);
                 th.ctlsendfile = (ctlSendFile)ctlTMP;
                 ctlTMP.CurrentSendFileThread = th;
                 th.Start();
@@ -559,7 +559,7 @@ namespace QLVBDHChat
             try
             {
                 ProgressBar t = ((ProgressBar)sender);
-                int c = (int)((((double)t.Value) / ((double)t.Maximum)) * 100);
+                int c = (int)((double)t.Value / t.Maximum * 100);
                 try
                 {
                     webBrowserLogMessage.Document.GetElementById(t.Tag.ToString() + "01").SetAttribute("width", c + "%");
@@ -873,10 +873,9 @@ namespace QLVBDHChat
             {
                 if (e.Control && e.KeyCode == Keys.V && Clipboard.ContainsImage())
                 {
-                    Image img = null;
                     string filename = DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss_ffffff") + ".png";
                     string picpath = AppDomain.CurrentDomain.BaseDirectory + "/image/" + filename;
-                    img = (Image)Clipboard.GetImage();
+                    Image img = Clipboard.GetImage();
                     img.Save(picpath, ImageFormat.Png);
                     img.Dispose();
                     AddSendFile(picpath, filename);

@@ -82,7 +82,7 @@ namespace QLVBDHChat.Alert
                 // The poll interval is whole minutes converted to milliseconds, e.g. 5 minutes
                 // gives 300000 ms; the int Interval overflows for very large minute counts.
                 TimeSpan _time = new TimeSpan(0, time, 0);
-                timer.Interval = (int)_time.TotalMinutes * 1000 * 60; ;
+                timer.Interval = (int)_time.TotalMinutes * 1000 * 60;
                 timer.Start();
                 timer.Tick += new EventHandler(AutoGetMessage_Tick);
 

@@ -69,25 +69,23 @@ namespace QLVBDHChat.Alert
                         return;
                     }
                     string result = Common.Base64Decode(e.Result);
-                    Dictionary<string, Dictionary<string, string>> data = null;
-                    data = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> data = Common.DeserializeData(result);
                     // An empty result skips the save, so the file on disk keeps whatever list the
                     // previous save wrote.
                     if (data.Count > 0)
                     {
-                        foreach (object item in data.Values)
+                        foreach (Dictionary<string, string> row in data.Values)
                         {
-                            Dictionary<string, string> user = (Dictionary<string, string>)item;
-                            string idHSCV = user["ID_HSCV"].ToString();
-                            string messageHSCV = user["NAME"].ToString();
-                            string title = user["NAME"].ToString();
-                            string ngayGui = Convert.ToDateTime(user["DATESEND"].ToString()).ToString("dd-MM-yyyy"); 
+                            string idHSCV = row["ID_HSCV"].ToString();
+                            string messageHSCV = row["NAME"].ToString();
+                            string title = row["NAME"].ToString();
+                            string ngayGui = Convert.ToDateTime(row["DATESEND"].ToString()).ToString("dd-MM-yyyy"); 
                             // This sort value keeps the time of day with a 12-hour clock and AM/PM
                             // marker, while the date shown in the list drops the time.
-                            string ngayGuiSort = Convert.ToDateTime(user["DATESEND"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
-                            string ngayKetThucHSCV = Convert.ToDateTime(user["DATEEND"].ToString()).ToString("dd-MM-yyyy");
-                            string nguoiGui = user["NGUOICHUYEN"].ToString();
-                            string isAlert = user["IS_ALERT"].ToString();
+                            string ngayGuiSort = Convert.ToDateTime(row["DATESEND"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
+                            string ngayKetThucHSCV = Convert.ToDateTime(row["DATEEND"].ToString()).ToString("dd-MM-yyyy");
+                            string nguoiGui = row["NGUOICHUYEN"].ToString();
+                            string isAlert = row["IS_ALERT"].ToString();
                             AddToHSCV(idHSCV, messageHSCV, nguoiGui, ngayGui, ngayKetThucHSCV, isAlert);
                             // Type code 1 marks a work dossier in the notification table; incoming
                             // documents use 2 and outgoing documents use 3.
@@ -120,20 +118,18 @@ namespace QLVBDHChat.Alert
                         return;
                     }
                     string result = Common.Base64Decode(e.Result);
-                    Dictionary<string, Dictionary<string, string>> data = null;
-                    data = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> data = Common.DeserializeData(result);
                     if (data.Count > 0)
                     {
-                        foreach (object item in data.Values)
+                        foreach (Dictionary<string, string> row in data.Values)
                         {
-                            Dictionary<string, string> user = (Dictionary<string, string>)item;
-                            string soKyHieu = user["SOKYHIEU"].ToString();
-                            string ngayBanHanh = Convert.ToDateTime(user["NGAYBANHANH"].ToString()).ToString("dd-MM-yyyy");
-                            string trichYeu = user["TRICHYEU"].ToString();
-                            string idVanBan = user["ID_VBD"].ToString();
-                            string ngayChuyen = Convert.ToDateTime(user["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy");
-                            string ngayChuyenSort = Convert.ToDateTime(user["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
-                            string nguoiChuyen = user["NGUOICHUYEN"].ToString();
+                            string soKyHieu = row["SOKYHIEU"].ToString();
+                            string ngayBanHanh = Convert.ToDateTime(row["NGAYBANHANH"].ToString()).ToString("dd-MM-yyyy");
+                            string trichYeu = row["TRICHYEU"].ToString();
+                            string idVanBan = row["ID_VBD"].ToString();
+                            string ngayChuyen = Convert.ToDateTime(row["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy");
+                            string ngayChuyenSort = Convert.ToDateTime(row["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
+                            string nguoiChuyen = row["NGUOICHUYEN"].ToString();
                             AddToVBDen(soKyHieu, ngayBanHanh, trichYeu, idVanBan, ngayChuyen, nguoiChuyen);
                             // Type code 2 marks an incoming document.
                             getDataService("VB đến", nguoiChuyen, ngayChuyenSort, idVanBan, (byte)2);
@@ -162,20 +158,18 @@ namespace QLVBDHChat.Alert
                     // Outgoing items carry their id under ID_VBDI rather than ID_VBD, and this
                     // matches the column name in dtVBDi.
                     string result = Common.Base64Decode(e.Result);
-                    Dictionary<string, Dictionary<string, string>> data = null;
-                    data = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> data = Common.DeserializeData(result);
                     if (data.Count > 0)
                     {
-                        foreach (object item in data.Values)
+                        foreach (Dictionary<string, string> row in data.Values)
                         {
-                            Dictionary<string, string> user = (Dictionary<string, string>)item;
-                            string soKyHieu = user["SOKYHIEU"].ToString();
-                            string ngayBanHanh = Convert.ToDateTime(user["NGAYBANHANH"].ToString()).ToString("dd-MM-yyyy");
-                            string trichYeu = user["TRICHYEU"].ToString();
-                            string idVanBan = user["ID_VBDI"].ToString();
-                            string ngayChuyen = Convert.ToDateTime(user["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy");
-                            string ngayChuyenSort = Convert.ToDateTime(user["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
-                            string nguoiChuyen = user["NGUOICHUYEN"].ToString();
+                            string soKyHieu = row["SOKYHIEU"].ToString();
+                            string ngayBanHanh = Convert.ToDateTime(row["NGAYBANHANH"].ToString()).ToString("dd-MM-yyyy");
+                            string trichYeu = row["TRICHYEU"].ToString();
+                            string idVanBan = row["ID_VBDI"].ToString();
+                            string ngayChuyen = Convert.ToDateTime(row["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy");
+                            string ngayChuyenSort = Convert.ToDateTime(row["NGAYCHUYEN"].ToString()).ToString("dd-MM-yyyy hh:mm tt");
+                            string nguoiChuyen = row["NGUOICHUYEN"].ToString();
                             AddToVBDi(soKyHieu, ngayBanHanh, trichYeu, idVanBan, ngayChuyen, nguoiChuyen);
                             // Type code 3 marks an outgoing document.
                             getDataService("VB đi", nguoiChuyen, ngayChuyenSort, idVanBan, (byte)3);

@@ -39,14 +39,12 @@ namespace QLVBDHChat.Alert
                         return;
                     }
                     string result = Common.Base64Decode(e.Result);
-                    Dictionary<string, Dictionary<string, string>> dic = null;
-                    dic = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> dic = Common.DeserializeData(result);
                     if (dic.Count > 0)
                     {
                         List<HSCVDto> hscv = new List<HSCVDto>();
-                        foreach (var item in dic.Values)
+                        foreach (Dictionary<string, string> hs in dic.Values)
                         {
-                            Dictionary<string, string> hs = (Dictionary<string, string>)item;
                             int ID = Convert.ToInt32(hs["ID_HSCV"].ToString());
                             string message = hs["NAME"].ToString();
                             DateTime ngayGui = Convert.ToDateTime(hs["DATESEND"].ToString());

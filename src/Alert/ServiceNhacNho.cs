@@ -59,15 +59,13 @@ namespace QLVBDHChat.Alert
 
                     string result = Common.Base64Decode(e.Result);
 
-                    Dictionary<string, Dictionary<string, string>> data = null;
-                    data = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> data = Common.DeserializeData(result);
 
                     if (data.Count > 0)
                     {
                         List<NhacNhoDto> lstNhacNho = new List<NhacNhoDto>();
-                        foreach (var item in data.Values)
+                        foreach (Dictionary<string, string> temDic in data.Values)
                         {
-                            var temDic = (Dictionary<string, string>)item;
                             var idlct = Convert.ToInt32(temDic["ID_LCT_P"]);
                             var noidung = temDic["NOIDUNG"].ToString();
                             var diadiem = temDic["DIADIEM"].ToString();

@@ -41,17 +41,14 @@ namespace QLVBDHChat.Alert
                     else
                     {
                         string result = Common.Base64Decode(e.Result);
-                        Dictionary<string, Dictionary<string, string>> dict = null;
-
-                        dict = Common.DeserializeData(result);
+                        Dictionary<string, Dictionary<string, string>> dict = Common.DeserializeData(result);
 
                         if (dict.Count > 0)
                         {
                             List<NhanTraoDoiDto> traoDoi = new List<NhanTraoDoiDto>();
 
-                            foreach (var item in dict.Values)
+                            foreach (Dictionary<string, string> row in dict.Values)
                             {
-                                Dictionary<string, string> row = (Dictionary<string, string>)item;
                                 int idHoSo = Convert.ToInt32(row["ID_THONGTIN"].ToString());
                                 string tieuDe = row["TIEUDE"].ToString();
                                 DateTime ngayGui = Convert.ToDateTime(row["NGAYGUI"].ToString());

@@ -42,14 +42,12 @@ namespace QLVBDHChat.Alert
                         return;
                     }
                     string result = Common.Base64Decode(e.Result);
-                    Dictionary<string, Dictionary<string, string>> dic = null;
-                    dic = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> dic = Common.DeserializeData(result);
                     if (dic.Count > 0)
                     {
                         List<VBDenDto> vbDen = new List<VBDenDto>();
-                        foreach (var item in dic.Values)
+                        foreach (Dictionary<string, string> vb in dic.Values)
                         {
-                             Dictionary<string, string> vb = (Dictionary<string, string>)item;
                              string soKyHieu = vb["SOKYHIEU"].ToString();
                               DateTime ngayBanHanh =Convert.ToDateTime( vb["NGAYBANHANH"].ToString());
                               string trichYeu = vb["TRICHYEU"].ToString();

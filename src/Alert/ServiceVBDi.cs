@@ -60,16 +60,14 @@ namespace QLVBDHChat.Alert
 
                     string result = Common.Base64Decode(e.Result);
 
-                    Dictionary<string, Dictionary<string, string>> data = null;
-                    data = Common.DeserializeData(result);
+                    Dictionary<string, Dictionary<string, string>> data = Common.DeserializeData(result);
 
                     // An empty reply writes nothing, but the flag is still cleared below.
                     if (data.Count > 0)
                     {
                         List<VBDiDto> lstVanBanDi = new List<VBDiDto>();
-                        foreach (var item in data.Values)
+                        foreach (Dictionary<string, string> temDic in data.Values)
                         {
-                            var temDic = (Dictionary<string, string>)item;
                             var soKyHieu = temDic["SOKYHIEU"].ToString();
                             // Date and number conversions use the current culture; a missing key
                             // or bad value throws, the whole batch is dropped and only the log

@@ -61,8 +61,7 @@ namespace QLVBDHChat.Alert
         /// <param name="dtgv"></param>
         private void LoadXMLHSCV(DataGridView dtgv)
         {
-            List<HSCVDto> lstHSCV = new List<HSCVDto>();
-            lstHSCV = frmMessage.HSCVs;
+            List<HSCVDto> lstHSCV = frmMessage.HSCVs;
             if (lstHSCV != null)
             {
                 BindingList<HSCVDto> bList = new BindingList<HSCVDto>(lstHSCV);
@@ -76,8 +75,7 @@ namespace QLVBDHChat.Alert
         /// <param name="dtgv"></param>
         private void LoadXMLVBDi(DataGridView dtgv)
         {
-            List<VBDiDto> lstVBDis = new List<VBDiDto>();
-            lstVBDis = frmMessage.VBDis;
+            List<VBDiDto> lstVBDis = frmMessage.VBDis;
             if (lstVBDis != null)
             {
                 BindingList<VBDiDto> bList = new BindingList<VBDiDto>(lstVBDis);
@@ -91,8 +89,7 @@ namespace QLVBDHChat.Alert
         /// <param name="dtgv"></param>
         private void LoadXMLVBDen(DataGridView dtgv)
         {
-            List<VBDenDto> lstVBDens = new List<VBDenDto>();
-            lstVBDens = frmMessage.VBDens;
+            List<VBDenDto> lstVBDens = frmMessage.VBDens;
             if (lstVBDens != null)
             {
                 BindingList<VBDenDto> bList = new BindingList<VBDenDto>(lstVBDens);
@@ -106,8 +103,7 @@ namespace QLVBDHChat.Alert
         /// <param name="dtgv"></param>
         private void LoadXMLTraoDoi(DataGridView dtgv)
         {
-            List<NhanTraoDoiDto> lstNTDs = new List<NhanTraoDoiDto>();
-            lstNTDs = frmMessage.NTDs;
+            List<NhanTraoDoiDto> lstNTDs = frmMessage.NTDs;
             if (lstNTDs != null)
             {
                 BindingList<NhanTraoDoiDto> bList = new BindingList<NhanTraoDoiDto>(lstNTDs);
