@@ -15,7 +15,7 @@ namespace QLVBDHChat
         public SendFileThread CurrentSendFileThread;
         public int ID;
         public string HtmlElementIdCancel = "";
-        public HtmlDocument CurrentHtmlHtmlDocument;
+        public HtmlDocument CurrentHtmlDocument;
         public ctlSendFile()
         {
             InitializeComponent();
@@ -23,7 +23,7 @@ namespace QLVBDHChat
         public void buttonCancel_Click(object sender, EventArgs e)
         {
             // Đưa button Cancel về trạng thái ban đầu
-            CurrentHtmlHtmlDocument.GetElementById(HtmlElementIdCancel).Style = "display:none";
+            CurrentHtmlDocument.GetElementById(HtmlElementIdCancel).Style = "display:none";
 
             CurrentSendFileThread.Cancel();
 
@@ -36,7 +36,7 @@ namespace QLVBDHChat
             Common.SetVisible(this, false);
             Common.SetDispose(this);
             // Đưa button Cancel về trạng thái ban đầu
-            CurrentHtmlHtmlDocument.GetElementById(HtmlElementIdCancel).Style = "display:none";
+            CurrentHtmlDocument.GetElementById(HtmlElementIdCancel).Style = "display:none";
         }
 
         protected override void Dispose(bool disposing)

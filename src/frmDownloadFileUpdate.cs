@@ -32,7 +32,7 @@ namespace QLVBDHChat
         public frmDownloadFileUpdate()
         {
             InitializeComponent();
-            CreatDir(folder + "Update");
+            CreateDir(folder + "Update");
             increment = 1;
             service = new ChatService();
             #region set location
@@ -46,7 +46,7 @@ namespace QLVBDHChat
         {
             if (isRunFirst)
             {
-                downloaFile();
+                downloadFile();
             }
             isRunFirst = false;
             blink++;
@@ -86,7 +86,7 @@ namespace QLVBDHChat
             }
         }
 
-        private void downloaFile()
+        private void downloadFile()
         {
             string folderUpdate = folder + "Update";
             try
@@ -166,7 +166,7 @@ namespace QLVBDHChat
 
         #endregion
 
-        private void CreatDir(string path)
+        private void CreateDir(string path)
         {
             DirectoryInfo folder = new DirectoryInfo(path);
             if (!folder.Exists)

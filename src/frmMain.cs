@@ -123,7 +123,7 @@ namespace QLVBDHChat
                     new QLVBDHChat.Alert.Start(QLVBDHChat.Properties.Settings.Default.Username, QLVBDHChat.Properties.Settings.Default.Password);
                 }
                 // false means a silent check: a message appears only when an update exists.
-                updateSofware(false);
+                updateSoftware(false);
             }
             catch (Exception)
             {
@@ -664,24 +664,24 @@ namespace QLVBDHChat
 
         private void cậpNhậtToolStripMenuItem_Click(object sender, EventArgs e)
         {
-           updateSofware(true);
+           updateSoftware(true);
         }
         /// <summary>
-        /// flag is true for a manual check from the menu, which also reports when no update exists.
+        /// manual is true for a check from the menu, which also reports when no update exists.
         /// The startup call passes false.
         /// </summary>
-        private void updateSofware(bool flag)
+        private void updateSoftware(bool manual)
         {
             UpdateSoftware check = new UpdateSoftware();
-            bool test = check.CheckUpdate();
-            if (flag && test==false)
+            bool hasUpdate = check.CheckUpdate();
+            if (manual && hasUpdate==false)
             {
                  MessageBox.Show("Không có phiên bản mới,Nhấn OK để trở lại", "Cập nhật phần mềm", MessageBoxButtons.OK);
             }
-            if (test)
+            if (hasUpdate)
             {
-                    DialogResult resul= MessageBox.Show("Có một phiên bản mới, bạn có muốn nâng cấp phần mềm hay không?. \nNhấn nút Yes để nâng cấp phần mền, Nhấn nút No hủy nâng cấp phần mềm", "Cập nhật phần mền", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
-                    switch (resul)
+                    DialogResult result= MessageBox.Show("Có một phiên bản mới, bạn có muốn nâng cấp phần mềm hay không?. \nNhấn nút Yes để nâng cấp phần mền, Nhấn nút No hủy nâng cấp phần mềm", "Cập nhật phần mền", MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
+                    switch (result)
                     {
                         case DialogResult.Yes:
                            frmDownloadFileUpdate Update=new frmDownloadFileUpdate();

@@ -403,43 +403,43 @@ namespace QLVBDHChat
                         e.Graphics.FillRectangle(Brushes.Silver, e.Bounds);
                     e.Graphics.DrawRectangle(Pens.Green, e.Bounds.Left + 14 + addsizewidth, e.Bounds.Top, 38, 38);
                     e.Graphics.DrawImage(Common.AllUser[split[1]].AVATAR, e.Bounds.Left + 15 + addsizewidth, e.Bounds.Top + 1, 37, 37);
-                    string[] tt = new string[2] { Common.AllUser[split[1]].FULLNAME, Common.AllUser[split[1]].STATUS };
+                    string[] textsplit = new string[2] { Common.AllUser[split[1]].FULLNAME, Common.AllUser[split[1]].STATUS };
                     if (Common.AllUser[split[1]].IS_ONLINE)
                     {
                         if (Common.AllUser[split[1]].VISIBLE == "2")
                         {
-                            tt[0] = tt[0].Trim() + " - Bận";
+                            textsplit[0] = textsplit[0].Trim() + " - Bận";
                             using (Image icon = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/busy.gif")) e.Graphics.DrawImage(icon, rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
                         if (Common.AllUser[split[1]].VISIBLE == "3")
                         {
-                            tt[0] = tt[0].Trim() + " - Ra ngoài";
+                            textsplit[0] = textsplit[0].Trim() + " - Ra ngoài";
                             using (Image icon = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "image/away.png")) e.Graphics.DrawImage(icon, rect.X + 53 + addsizewidth, rect.Y, 16, 16);
                             addsizewidth += 18;
                         }
-                        if (tt.Length == 2)
+                        if (textsplit.Length == 2)
                         {
                             rect.Height = 20;
-                            e.Graphics.DrawString(tt[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, 0));
-                            e.Graphics.DrawString(tt[1].Trim(), Common.FontStatus, Brushes.Gray, Rectangle.Inflate(rectMess, -53 - addsizewidth, -12));
+                            e.Graphics.DrawString(textsplit[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, 0));
+                            e.Graphics.DrawString(textsplit[1].Trim(), Common.FontStatus, Brushes.Gray, Rectangle.Inflate(rectMess, -53 - addsizewidth, -12));
                         }
                         else
                         {
-                            e.Graphics.DrawString(tt[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, -12));
+                            e.Graphics.DrawString(textsplit[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, -12));
                         }
                     }
                     else
                     {
-                        if (tt.Length == 2)
+                        if (textsplit.Length == 2)
                         {
                             rect.Height = 20;
-                            e.Graphics.DrawString(tt[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, 0));
-                            e.Graphics.DrawString(tt[1].Trim(), Common.FontStatus, Brushes.Gray, Rectangle.Inflate(rectMess, -53 - addsizewidth, -12));
+                            e.Graphics.DrawString(textsplit[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, 0));
+                            e.Graphics.DrawString(textsplit[1].Trim(), Common.FontStatus, Brushes.Gray, Rectangle.Inflate(rectMess, -53 - addsizewidth, -12));
                         }
                         else
                         {
-                            e.Graphics.DrawString(tt[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, -12));
+                            e.Graphics.DrawString(textsplit[0].Trim(), Common.FontUsername, Brushes.Orange, Rectangle.Inflate(rect, -53 - addsizewidth, -12));
                         }
                     }
 
@@ -509,7 +509,7 @@ namespace QLVBDHChat
                 webBrowserLogMessage.Document.Window.ScrollTo(new Point(0, 100000));
                 ctlTMP.progressBarStatus.SizeChanged += progressBarStatus_SizeChanged;
                 webBrowserLogMessage.Document.GetElementById(id + "_cancel").Click += CancelImage_Click;
-                ctlTMP.CurrentHtmlHtmlDocument = webBrowserLogMessage.Document;
+                ctlTMP.CurrentHtmlDocument = webBrowserLogMessage.Document;
                 ctlTMP.HtmlElementIdCancel = id + "_cancel";
 
                 SendFileThread th = new SendFileThread(filename, ctlTMP.progressBarStatus, ID_R);
@@ -619,14 +619,14 @@ namespace QLVBDHChat
 
         private void OpenFile_Click(object sender, HtmlElementEventArgs e)
         {
-            HtmlElement imgcancel = (HtmlElement)(sender);
-            Process.Start(imgcancel.GetAttribute("alt"));
+            HtmlElement imgopen = (HtmlElement)(sender);
+            Process.Start(imgopen.GetAttribute("alt"));
         }
 
         private void OKImage_Click(object sender, HtmlElementEventArgs e)
         {
-            HtmlElement imgcancel = (HtmlElement)(sender);
-            string[] split = imgcancel.Id.Split('_');
+            HtmlElement imgok = (HtmlElement)(sender);
+            string[] split = imgok.Id.Split('_');
             ((ctlReceiveFile)(panelSendFile.Controls["ctlreceivefile" + split[0]])).buttonAccept_Click(null, null);
         }
 
